@@ -7,7 +7,7 @@ using T3DModel = Tekla.Structures.Model;
 using T3DPlugins = Tekla.Structures.Model.UI;
 using Tekla.Structures.Model.UI;
 using Tekla.Structures.Model.Operations;
-using CS_Prestressed_cables_in_concrete_beam_Net_m005.constants;
+using static CS_Prestressed_cables_in_concrete_beam_Net_m005.constants;
 using Cs = cs_net_lib.Constants;
 using Compare = cs_net_lib.Compare;
 using Polygon = Tekla.Structures.Model.Polygon;
