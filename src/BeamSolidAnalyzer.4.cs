@@ -42,6 +42,10 @@ internal partial class BeamSolidAnalyzer
         string rightStrandGrade = string.Empty;
         double rightStrandPull = 0.0;
         string rightStrandSize = string.Empty;
+        int rightDebondGroupNr = 0;
+        int rightDebondGroupEndNr = 0;
+        int rightStrandGroupNr = 0;
+        string rightUserCommentsText = string.Empty;
 
         bool LeftColumns;
         bool RightColumns;
@@ -85,7 +89,7 @@ internal partial class BeamSolidAnalyzer
                 {
                     xPositionCounter += columnDistances[topAndBottomColumnId];
 
-                    if (offsetLists.Count > iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                    if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
                     {
                         tempWidthLocList = (List<double>)offsetLists[iiii - 1];
                     }
@@ -141,7 +145,7 @@ internal partial class BeamSolidAnalyzer
                 yTemp = xPositionCounter;
                 yTemp1 = xPositionCounter;
 
-                if (offsetLists.Count > iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
                 {
                     tempWidthLocList = ((List<double>)offsetLists[iiii - 1]);
                 }
@@ -203,7 +207,7 @@ internal partial class BeamSolidAnalyzer
                     yTemp += columnDistances[topAndBottomColumnId];
                     yTemp1 -= columnDistances[topAndBottomColumnId];
 
-                    if (offsetLists.Count > iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                    if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
                     {
                         tempWidthLocList = ((List<double>)offsetLists[iiii - 1]);
                     }
@@ -225,15 +229,15 @@ internal partial class BeamSolidAnalyzer
                     {
                         RightColumns = cableHelper.TryGetStrand(iiii, topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
                             ref rightStrandPull, ref rightDebondTopPosition, ref rightDebondBottomPosition,
-                            ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
-                            ref rightExtension_left, ref rightExtension_right, ref userCommentsText);
+                            ref rightDebondGroupNr, ref rightDebondGroupEndNr, ref rightStrandGroupNr,
+                            ref rightExtension_left, ref rightExtension_right, ref rightUserCommentsText);
                     }
                     else if (structuresData.columnLocation == 2 || structuresData.columnLocation == 4)
                     {
                         RightColumns = cableHelper.TryGetStrand(iiii, -1 * topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
                             ref rightStrandPull, ref rightDebondTopPosition, ref rightDebondBottomPosition,
-                            ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
-                            ref rightExtension_left, ref rightExtension_right, ref userCommentsText);
+                            ref rightDebondGroupNr, ref rightDebondGroupEndNr, ref rightStrandGroupNr,
+                            ref rightExtension_left, ref rightExtension_right, ref rightUserCommentsText);
                     }
 
                     for (int ii = 0; ii < tempWidthLocList.Count; ii++)
@@ -298,8 +302,8 @@ internal partial class BeamSolidAnalyzer
                                 if (createStrandAsIndicated == true)
                                 {
                                     InsertStrand(test, startNr, rightStrandSize, rightStrandGrade, rightStrandPull, rightDebondTopPosition,
-                                        rightDebondBottomPosition, iiii, topAndBottomColumnEndAt, debondGroupNr, debondGroupEndNr,
-                                        strandGroupNr, rightExtension_left, rightExtension_right, userCommentsText);
+                                        rightDebondBottomPosition, iiii, topAndBottomColumnEndAt, rightDebondGroupNr, rightDebondGroupEndNr,
+                                        rightStrandGroupNr, rightExtension_left, rightExtension_right, rightUserCommentsText);
                                 }
                             }
                         }
@@ -328,7 +332,7 @@ internal partial class BeamSolidAnalyzer
                 {
                     xPositionCounter -= columnDistances[topAndBottomColumnId];
 
-                    if (offsetLists.Count > iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                    if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
                     {
                         tempWidthLocList = (List<double>)offsetLists[iiii - 1];
                     }
@@ -619,7 +623,7 @@ internal partial class BeamSolidAnalyzer
         //Save data to structure for UDA import.
         UDAPoint.strandNumber = strandData.Count + 1;
         UDAPoint.groupNumber = "";
-        if ((group_number > 0) && (group_number < attributeNames.Count))
+        if ((group_number > 0) && (group_number <= attributeNames.Count))
         {
             UDAPoint.groupNumber = attributeNames[group_number - 1];
         }

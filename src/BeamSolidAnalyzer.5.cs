@@ -458,8 +458,8 @@ internal partial class BeamSolidAnalyzer
                     if (Compare.GE(segm.Point1.Y, minPoint.Y) &&
                         Compare.LE(segm.Point1.Y, maxPoint.Y))
                     {
-                        double low = Math.Min(minPoint.Z, segm.Point1.Z);
-                        double high = Math.Max(maxPoint.Z, segm.Point2.Z);
+                        double low = Math.Max(minPoint.Z, segm.Point2.Z);
+                        double high = Math.Min(maxPoint.Z, segm.Point1.Z);
                         if (nr1 == 0)
                         {
                             low -= 200;

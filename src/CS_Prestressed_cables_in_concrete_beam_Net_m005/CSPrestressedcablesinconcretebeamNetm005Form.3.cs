@@ -483,6 +483,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                         SetFirstGroupEnabled(true);
                     }
                 }
+                SetThirdGroupEnabled(true);
                 if (sectionImageSelector.SelectedIndex == 4 || sectionImageSelector.SelectedIndex == 3)
                 {
                     SetSecondGroupEnabled(false);
@@ -491,7 +492,6 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                 {
                     SetSecondGroupEnabled(true);
                 }
-                SetThirdGroupEnabled(true);
             }
             else
             {
