@@ -141,7 +141,8 @@ internal partial class BeamSolidAnalyzer
 		beams = new List<Beam>();
 		solids = new List<Solid>();
 		WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler();
-		TransformationPlane transformationPlane = new TransformationPlane(selectedBeam.GetCoordinateSystem());
+		CoordinateSystem beamSystem = selectedBeam.GetCoordinateSystem();
+		TransformationPlane transformationPlane = new TransformationPlane(beamSystem);
 		workPlaneHandler.SetCurrentTransformationPlane(transformationPlane);
 		bool flag = true;
 		if (applyOnMode)
@@ -149,8 +150,10 @@ internal partial class BeamSolidAnalyzer
 			beams = GetAssemblyBeams();
 			if (beams.Count > 1)
 			{
-				CoordinateSystem coordinateSystem = selectedBeam.GetCoordinateSystem();
-				coordinateSystem.Origin.X = minPoint.X;
+				CoordinateSystem coordinateSystem = beamSystem;
+				Vector axisX = new Vector(coordinateSystem.AxisX);
+				axisX.Normalize();
+				coordinateSystem.Origin = coordinateSystem.Origin + axisX * minPoint.X;
 				transformationPlane = new TransformationPlane(coordinateSystem);
 				workPlaneHandler.SetCurrentTransformationPlane(transformationPlane);
 				ComputeBounds();
