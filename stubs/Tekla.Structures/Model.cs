@@ -245,6 +245,17 @@ namespace Tekla.Structures.Model
         public string AttributeFile { get; private set; }
 
         public bool LoadAttributesFromFile(string file) { AttributeFile = file; return true; }
+
+        // An inserted plug-in instance takes the attribute set it loaded as its own (the dialog's Get and Modify use it).
+        public override bool Insert()
+        {
+            if (!base.Insert())
+                return false;
+            Dictionary<string, string> set = AttributeFile == null ? null : HostState.ReadAttributes(HostState.AttributeFile(Name, AttributeFile));
+            if (set != null)
+                HostState.WriteAttributes(HostState.AttributeFile(Name, "id" + Identifier.ID), set);
+            return true;
+        }
         public bool SetComponentInput(ComponentInput input) { this.input = input; return true; }
         public ComponentInput GetComponentInput() { return input; }
         public Assembly GetAssembly() { return assembly; }
