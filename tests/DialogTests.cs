@@ -310,6 +310,8 @@ public class DialogTests : IDisposable
         File.WriteAllText(file, "");
         Open();
         F<ComboBox>("sectionImageSelector").SelectedIndex = 6;
+        // else Mono's dialog opens on the folder it last showed, which may be gone (and then asks about it)
+        F<OpenFileDialog>("openFileDialog").InitialDirectory = dir;
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
         t.Tick += (s, e) =>
         {
