@@ -826,17 +826,17 @@ internal partial class BeamSolidAnalyzer
     private Polygon BuildProbePolygon(double coordZ, double coordY)
     {
         Polygon pl = new Polygon();
-        LineSegment ct = FindStrandSegmentAt(coordZ + 0.26, coordY);
+        LineSegment ct = FindStrandSegment(coordZ + 0.26, coordY, false);
         int size = 0;
         if (ct == null)
         {
-            ct = FindStrandSegmentAt(coordZ - 0.26, coordY);
+            ct = FindStrandSegment(coordZ - 0.26, coordY, false);
             if (ct == null)
             {
-                ct = FindStrandSegmentAt(coordZ, coordY + 0.26);
+                ct = FindStrandSegment(coordZ, coordY + 0.26, false);
                 if (ct == null)
                 {
-                    ct = FindStrandSegmentAt(coordZ, coordY - 0.26);
+                    ct = FindStrandSegment(coordZ, coordY - 0.26, false);
                     if (ct != null)
                         size = 2;
                 }

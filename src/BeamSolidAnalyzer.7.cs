@@ -35,9 +35,17 @@ partial class BeamSolidAnalyzer
 			bool flag = false;
 			PolygonOperation polygonOperation = new PolygonOperation();
 			List<List<Polygon>> list = new List<List<Polygon>>();
+			polygons = new List<Polygon>(polygons);
+			int retries = polygons.Count * polygons.Count;
 			for (int k = 1; k < polygons.Count; k++)
 			{
 				List<PolygonOperation.PolygonWithHoles> list2 = polygonOperation.PolygonOperations(polygon, polygons[k], PolygonOperation.PolygonOperationsEnum.UNION);
+				if (list2.Count > 1 && retries-- > 0)
+				{
+					// apart from the union so far: join it again after the others, which may link the two
+					polygons.Add(polygons[k]);
+					continue;
+				}
 				if (list2.Count > 0)
 				{
 					polygon = new Polygon();

@@ -204,6 +204,27 @@ public class StrandLayoutTests
             H.Strands.Select(H.Ends));
     }
 
+    // A sloped part's top edge (global Z 1260, Y -100..100) lies on row 2: the row's line touches it in one point.
+    [Fact]
+    public void J6_RowTouchingAnEdgeOfAPartOnlyEnds()
+    {
+        List<Beam> b = H.Model(H.Rect, "A 200*200 3000 0 400 3600 0 1200");
+        H.Build(b[0], H.Data("gridSpacingX", "50 100 100 100", "gridSpacingY", "50 1510", "applyOn", 1, "rowNr_11", "1 2", "column_11", "2"), true);
+
+        Assert.Equal("(0,50,-250)(6000,50,-250)", string.Join(" ", H.Strands.Select(H.Ends)));
+    }
+
+    // An I section of three plates, the flanges first: the web joins them, so both flanges' rows get strands.
+    [Fact]
+    public void J6_ApplyOnAssemblyKeepsPartsThatALaterPartJoins()
+    {
+        List<Beam> b = H.Model("I 100*400 0 0 -250 6000 0 -250", "I 100*400 0 0 250 6000 0 250", "I 400*100 0 0 0 6000 0 0");
+        H.Build(b[0], H.Data("gridSpacingX", "50 100 100 100", "gridSpacingY", "50 500", "applyOn", 1, "rowNr_11", "1 2", "column_11", "1 4"), true);
+
+        Assert.Equal("(0,150,-250)(6000,150,-250) (0,-150,-250)(6000,-150,-250) (0,150,250)(6000,150,250) (0,-150,250)(6000,-150,250)",
+            string.Join(" ", H.Strands.Select(H.Ends)));
+    }
+
     // T section along X, flange 500 longer at the start: a web strand and a flange strand, global coordinates.
     [Theory]
     [InlineData(0, "(0,0,-250)(6000,0,-250) (-500,0,350)(6000,0,350)")]      // to the faces
