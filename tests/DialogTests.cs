@@ -381,11 +381,12 @@ public class DialogTests : IDisposable
         };
         folder("ObjectGroupFilters", "model");
         HostState.AdvancedOptions["XS_SYSTEM"] = folder("system", "system") + ";" + folder("second", "second");
-        HostState.AdvancedOptions["XS_FIRM"] = folder("firm", "firm");
+        folder("63435", "environment");
+        HostState.AdvancedOptions["XS_FIRM"] = folder("firm", "firm") + ";" + dir + "/<environment_directory>";
         HostState.AdvancedOptions["XS_PROFILE_CATALOG_DIRECTORY"] = folder("catalog", "catalog");
         Open();
         Show("selectedPage");
         ComboBox list = Get<ComboBox>(F<Control>("createPluginOnSelected"), "cBoxFilters");
-        Assert.Equal("catalog firm model second system", string.Join(" ", list.Items.Cast<object>()));
+        Assert.Equal("catalog environment firm model second system", string.Join(" ", list.Items.Cast<object>()));
     }
 }

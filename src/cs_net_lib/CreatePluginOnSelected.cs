@@ -556,14 +556,14 @@ namespace cs_net_lib
                     TeklaStructuresSettings.GetAdvancedOption("XS_FIRM", ref tmpOption2);
 
                     defFiltersDirectories.Clear();
-                    defFiltersDirectories.AddRange(tmpOption.Split(new char[] { ';' }));
-                    defFiltersDirectories.AddRange(tmpOption1.Split(new char[] { ';' }));
-                    defFiltersDirectories.AddRange(tmpOption2.Split(new char[] { ';' }));
+                    defFiltersDirectories.AddRange(tmpOption.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
+                    defFiltersDirectories.AddRange(tmpOption1.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
+                    defFiltersDirectories.AddRange(tmpOption2.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
                     
                     cBoxFilters.Items.Clear();
                     cBoxFilters.Items.AddRange(getFilterNames(defFiltersDirectories).ToArray());
 
-                    setSelectedFilter(defaultFilter);
+                    setSelectedFilter(mFilterName);
                 }
                 else
                 {
