@@ -517,8 +517,8 @@ internal partial class BeamSolidAnalyzer
     {
         if (myLine == null) return;
 
-        int i23 = 0;
-        int i24 = 0;
+        int i23 = parts.Count;
+        int i24 = components.Count;
 
         constants.dataForUDAStruct UDAPoint;
         UDAPoint = new constants.dataForUDAStruct();

@@ -61,9 +61,9 @@ internal partial class BeamSolidAnalyzer
                     Line_Y_SecondSide = (point2.Z - point1.Z) * Line_Y / length + point1.Z;
 
                     //args checking
-                    if (Line_Y_SecondSide - point.Z == 0)
+                    if (Compare.EQ(Line_Y_SecondSide, point.Z))
                         return true;
-                    else// else of "if (Line_Y_SecondSide - point.Z == 0)"
+                    else// else of "if (Compare.EQ(Line_Y_SecondSide, point.Z))"
                         return false;
 
                 }
@@ -80,9 +80,9 @@ internal partial class BeamSolidAnalyzer
                 Line_Z_SecondSide = (point2.Y - point1.Y) * Line_Z / length + point1.Y;
 
                 //args checking
-                if (Line_Z_SecondSide - point.Y == 0)
+                if (Compare.EQ(Line_Z_SecondSide, point.Y))
                     return true;
-                else// else of "if (Line_Z_SecondSide - point.Y == 0)"
+                else// else of "if (Compare.EQ(Line_Z_SecondSide, point.Y))"
                     return false;
 
             }
@@ -574,8 +574,11 @@ internal partial class BeamSolidAnalyzer
             }//end of "for (int i = 0; i < strandData.Count; i++)"
 
             //end of mass center calculate
-            resAdd.Z = coordXSum / pullSum;
-            resAdd.Y = coordYSum / pullSum;
+            if (pullSum != 0)
+            {
+                resAdd.Z = coordXSum / pullSum;
+                resAdd.Y = coordYSum / pullSum;
+            }
             resAdd.X = 0;
             //total force scaled by the Newton factor
             OffsetDistance = pullSum / constants.multipleNewton;

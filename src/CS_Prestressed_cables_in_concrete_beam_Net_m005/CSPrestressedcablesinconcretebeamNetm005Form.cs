@@ -31,7 +31,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             lblVersion.Text = cs_net_lib.Constants.GetProtectedVersion();
 
             int i = (mainTabs.TabCount - 1);
-            for (i = i - 1; i >= 0; i--)
+            for (; i >= 0; i--)
             {
                 mainTabs.SelectedIndex = i;
             }

@@ -75,12 +75,18 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
 
                     ResetBeamDefaults();
 
-                    // starting the loop to create the prestressed cables
-                    analyzer = new BeamSolidAnalyzer(ref data, ref model);
-                    ArrayList message = analyzer.BuildForBeam(beam3);
-
-                    // back to origional wp - even if the plugin was created the current wp should not be affected
-                    workPlaneHandler.SetCurrentTransformationPlane(transformationPlane);
+                    ArrayList message;
+                    try
+                    {
+                        // starting the loop to create the prestressed cables
+                        analyzer = new BeamSolidAnalyzer(ref data, ref model);
+                        message = analyzer.BuildForBeam(beam3);
+                    }
+                    finally
+                    {
+                        // back to origional wp - even if the plugin was created or failed the current wp should not be affected
+                        workPlaneHandler.SetCurrentTransformationPlane(transformationPlane);
+                    }
 
                     DisplayMessages(message);
 
@@ -92,7 +98,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             {
                 Operation.DisplayPrompt(ex.Message);
             }
-            return true;
+            return false;
         }
     }
 }
