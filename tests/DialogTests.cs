@@ -1,4 +1,4 @@
-// The dialog's jobs through the form as the host opens it (issue 6); WinForms under Mono, run with Xvfb.
+// The dialog's jobs through the form as the host opens it; WinForms under Mono, run with Xvfb.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

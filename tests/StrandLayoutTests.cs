@@ -1,4 +1,4 @@
-// The plug-in's jobs (issue 7, J1..J10): run refused behind the licence, then the strand layout behind it, on the
+// The plug-in's jobs: run refused behind the licence, then the strand layout behind it, on the
 // reference beam 600*400 from (0,0,0) to (6000,0,0): local Y -300..300 (height), Z -200..200 (width).
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +14,7 @@ using Xunit;
 public class StrandLayoutTests
 {
     [Fact]
-    public void J1J2_HostRunIsRefusedAndLeavesModelAndPlaneAsTheyWere()
+    public void HostRunIsRefusedAndLeavesModelAndPlaneAsTheyWere()
     {
         List<Beam> beams = H.Model(H.Rect);
         System.Type plugin = typeof(CSPrestressedcablesinconcretebeamNetm005Plugin);
@@ -33,9 +33,9 @@ public class StrandLayoutTests
         Assert.Same(plane, wp.GetCurrentTransformationPlane());
     }
 
-    // J3; columnD "4-1" is a range written backwards: it debonds nothing.
+    // columnD "4-1" is a range written backwards: it debonds nothing.
     [Fact]
-    public void J3_RowsPlaceStrandsOnTheGridFaceToFace()
+    public void RowsPlaceStrandsOnTheGridFaceToFace()
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rowNr_11", "1 2", "column_11", "1-4", "columnD_11", "4-1", "size_11", "15.2", "grade_11", "1860",
@@ -62,7 +62,7 @@ public class StrandLayoutTests
     [InlineData(3, "50 -50 150 -150")]      // middle, no zero column, symmetric
     [InlineData(2, "0 50 -50 150")]         // middle, zero column, -c on the negative side
     [InlineData(4, "50 -50 150")]           // middle, no zero column, -c on the negative side
-    public void J3_ColumnLocationPlacesTheColumns(int columnLocation, string zs)
+    public void ColumnLocationPlacesTheColumns(int columnLocation, string zs)
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("columnLocation", columnLocation, "rowNr_11", "1", "column_11", "-1-2")));
@@ -71,9 +71,9 @@ public class StrandLayoutTests
         Assert.All(H.Strands, x => Assert.Equal("-250 0 6000", H.F(x.StartPoint.Y) + " " + H.F(x.StartPoint.X) + " " + H.F(x.EndPoint.X)));
     }
 
-    // J4 (P2: G10's name); Pras19 has 20 cells, a mistake the 21-cell rule ignores.
+    // G10's name reaches its strands; Pras19 has 20 cells, a mistake the 21-cell rule ignores.
     [Fact]
-    public void J4_MatrixPlacesEachGroupInItsCells()
+    public void MatrixPlacesEachGroupInItsCells()
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rebarDataSource", 1, "rowNr_G01", "A", "G01_Size", "S1", "pull_G01", 100,
@@ -88,7 +88,7 @@ public class StrandLayoutTests
 
     // matrixNr_20 2 moves Pras20 to row 2; matrixDir_01 1 counts Pras01 from the top row that fits (row 2).
     [Fact]
-    public void J4_MatrixNumberAndDirectionMoveARow()
+    public void MatrixNumberAndDirectionMoveARow()
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rebarDataSource", 1, "rowNr_G01", "A", "G01_Size", "SA", "pull_G01", 100, "rowNr_G02", "B", "G02_Size", "SB",
@@ -98,9 +98,9 @@ public class StrandLayoutTests
             H.Strands.Select(x => H.F(x.StartPoint) + " " + x.Size));
     }
 
-    // Pras20's own spacing and two heights; Pras01 (row 20) its own height 560 (P3).
+    // Pras20's own spacing and two heights; Pras01 (row 20) its own height 560.
     [Fact]
-    public void J4_RowsOwnSpacingAndHeightsApply()
+    public void RowsOwnSpacingAndHeightsApply()
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data("gridSpacingX", "50 100 100 100", "gridSpacingY", string.Join(" ", Enumerable.Repeat("25", 20)), "rebarDataSource", 1,
@@ -110,9 +110,9 @@ public class StrandLayoutTests
         Assert.Equal("(0,-220,-100) (0,-180,-100) (0,-220,0) (0,-180,0) (0,260,-150)", string.Join(" ", H.Strands.Select(x => H.F(x.StartPoint))));
     }
 
-    // columnLocation 2: +1 holds group A (debonded, tube block 02 at the start), -1 group B; each keeps its own (P1).
+    // columnLocation 2: +1 holds group A (debonded, tube block 02 at the start), -1 group B; each keeps its own.
     [Fact]
-    public void J4_MiddleLayoutKeepsEachSidesGroupCommentAndTubes()
+    public void MiddleLayoutKeepsEachSidesGroupCommentAndTubes()
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rebarDataSource", 1, "columnLocation", 2, "rowNr_G01", "A", "G01_Size", "SA", "pull_G01", 100, "deb_G01", 1,
@@ -129,7 +129,7 @@ public class StrandLayoutTests
     // Row 11 debonds two strands 1000/800 with tube block 01; row 12's 4000/3000 exceeds the length and is halved,
     // its start tube from block 02.
     [Fact]
-    public void J5_DebondedColumnsGetUnbondingsAndTubes()
+    public void DebondedColumnsGetUnbondingsAndTubes()
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rowNr_11", "1", "columnD_11", "1 2", "start_11", 1000, "end_11", 800, "sameAsFront", 1, "comment_11", "c11",
@@ -156,7 +156,7 @@ public class StrandLayoutTests
     [InlineData(1, 1)]
     [InlineData(2, 2)]
     [InlineData(3, -1)]
-    public void J5_TubeAddAsJoinsTheTubesToTheBeam(int tubeAddAs, int joinedAs)
+    public void TubeAddAsJoinsTheTubesToTheBeam(int tubeAddAs, int joinedAs)
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rowNr_11", "1", "columnD_11", "1 2", "tubeAroundDeb", 2, "tubeAddAs", tubeAddAs)));
@@ -174,7 +174,7 @@ public class StrandLayoutTests
     }
 
     [Fact]
-    public void J5_ComponentOptionInsertsMarkerComponentsInsteadOfTubes()
+    public void ComponentOptionInsertsMarkerComponentsInsteadOfTubes()
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rowNr_11", "1", "columnD_11", "1 2", "start_11", 1000, "tubeAroundDeb", 1,
@@ -191,7 +191,7 @@ public class StrandLayoutTests
     // A T section (web 600*200, flange 150*800 on top, longer at the start) along global Y, away from the origin:
     // strands only inside the union of both sections (S1).
     [Fact]
-    public void J6_ApplyOnAssemblyPlacesStrandsInTheUnionOfTheSections()
+    public void ApplyOnAssemblyPlacesStrandsInTheUnionOfTheSections()
     {
         List<Beam> b = H.Model("T 600*200 1000 2000 500 1000 8000 500", "T 150*800 1000 1500 875 1000 8000 875");
         H.Build(b[0], H.Data("gridSpacingX", "50 100 100", "gridSpacingY", "50 600", "columnLocation", 1, "applyOn", 1,
@@ -206,7 +206,7 @@ public class StrandLayoutTests
 
     // A sloped part's top edge (global Z 1260, Y -100..100) lies on row 2: the row's line touches it in one point.
     [Fact]
-    public void J6_RowTouchingAnEdgeOfAPartOnlyEnds()
+    public void RowTouchingAnEdgeOfAPartOnlyEnds()
     {
         List<Beam> b = H.Model(H.Rect, "A 200*200 3000 0 400 3600 0 1200");
         H.Build(b[0], H.Data("gridSpacingX", "50 100 100 100", "gridSpacingY", "50 1510", "applyOn", 1, "rowNr_11", "1 2", "column_11", "2"), true);
@@ -216,7 +216,7 @@ public class StrandLayoutTests
 
     // An I section of three plates, the flanges first: the web joins them, so both flanges' rows get strands.
     [Fact]
-    public void J6_ApplyOnAssemblyKeepsPartsThatALaterPartJoins()
+    public void ApplyOnAssemblyKeepsPartsThatALaterPartJoins()
     {
         List<Beam> b = H.Model("I 100*400 0 0 -250 6000 0 -250", "I 100*400 0 0 250 6000 0 250", "I 400*100 0 0 0 6000 0 0");
         H.Build(b[0], H.Data("gridSpacingX", "50 100 100 100", "gridSpacingY", "50 500", "applyOn", 1, "rowNr_11", "1 2", "column_11", "1 4"), true);
@@ -231,7 +231,7 @@ public class StrandLayoutTests
     [InlineData(1, "(-500,0,-250)(6000,0,-250) (-500,0,350)(6000,0,350)")]   // to the part's ends
     [InlineData(2, "(-100,0,-250)(6200,0,-250) (-600,0,350)(6200,0,350)")]   // faces plus extensions
     [InlineData(3, "(-600,0,-250)(6200,0,-250) (-600,0,350)(6200,0,350)")]   // ends plus extensions
-    public void J7_StrandEnds(int extIndex, string ends)
+    public void StrandEnds(int extIndex, string ends)
     {
         List<Beam> b = H.Model("T 600*200 0 0 0 6000 0 0", "T 150*800 -500 0 375 6000 0 375");
         H.Build(b[0], H.Data("gridSpacingX", "50", "gridSpacingY", "50 600", "columnLocation", 1, "applyOn", 1, "rowNr_11", "1 2", "column_11", "0",
@@ -244,8 +244,8 @@ public class StrandLayoutTests
     [Theory]
     [InlineData(1, 0, "50 100 100 100 100", "(0,-300,-400)(0,-300,450) (0,-250,-200)(0,-250,250) (0,-200,-200)(0,-200,250) (0,500,-200)(0,500,250)")]
     [InlineData(2, 0, "50 100 100 100 100", "(0,-300,-400)(0,-300,400) (0,-250,-200)(0,-250,200) (0,-200,-200)(0,-200,200)")]
-    [InlineData(2, 5, "50 100 100 100", "(0,-300,-350)(0,-300,400) (0,-250,-150)(0,-250,200) (0,-200,-150)(0,-200,200)")] // P4
-    public void J8_CreateLinesDrawsTheGridRows(int createLines, int columnLocation, string gridX, string lines)
+    [InlineData(2, 5, "50 100 100 100", "(0,-300,-350)(0,-300,400) (0,-250,-150)(0,-250,200) (0,-200,-150)(0,-200,200)")]
+    public void CreateLinesDrawsTheGridRows(int createLines, int columnLocation, string gridX, string lines)
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data("gridSpacingX", gridX, "gridSpacingY", "50 50 700", "columnLocation", columnLocation,
@@ -261,7 +261,7 @@ public class StrandLayoutTests
     [InlineData(4, 0, "(0,-200,-50) (0,-200,50) ", 0)]
     [InlineData(1, 1, "", 28)]
     [InlineData(1, 2, "", 56)]
-    public void J8_ControlPointsMarkersAndForceCentre(int createLines, int showTempPoints, string points, int markerLines)
+    public void ControlPointsMarkersAndForceCentre(int createLines, int showTempPoints, string points, int markerLines)
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data("gridSpacingX", "50 100 100 100", "gridSpacingY", "100", "borderMinDist", 60, "strandsDef", 1,
@@ -283,7 +283,7 @@ public class StrandLayoutTests
     [InlineData(1, 's', 1, 'i')]
     [InlineData(2, 'd', 2, 'd')]
     [InlineData(3, 'i', 3, 'i')]
-    public void J9_StrandTubeAndBeamAttributes(int typeUda, char confKind, int typeUda2, char numKind)
+    public void StrandTubeAndBeamAttributes(int typeUda, char confKind, int typeUda2, char numKind)
     {
         Beam beam = H.Model(H.Rect)[0];
         H.Build(beam, H.Data(H.Grid("rebarDataSource", 1, "columnLocation", 5, "rowNr_G01", "A", "pull_G01", 100, "deb_G01", 1, "start_G01", 1000,
@@ -313,7 +313,7 @@ public class StrandLayoutTests
     [InlineData("63438 a comment line\n63433 63390", "150 50")]   // right
     [InlineData("63433 63486", "50 -50 150 -150")]                // middle, no zero column, symmetric
     [InlineData("63433 unknown", "-150 -50")]                     // none named: 6 places as left
-    public void J10_SettingsFileNamesTheColumnLocation(string content, string zs)
+    public void SettingsFileNamesTheColumnLocation(string content, string zs)
     {
         Beam beam = H.Model(H.Rect)[0];
         File.WriteAllText(HostState.ModelPath + "63438" + "set.txt", content);
