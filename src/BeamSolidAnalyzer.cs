@@ -144,7 +144,7 @@ internal partial class BeamSolidAnalyzer
 		CoordinateSystem beamSystem = selectedBeam.GetCoordinateSystem();
 		TransformationPlane transformationPlane = new TransformationPlane(beamSystem);
 		workPlaneHandler.SetCurrentTransformationPlane(transformationPlane);
-		bool flag = true;
+		bool useBeamSolid = true;
 		if (applyOnMode)
 		{
 			beams = GetAssemblyBeams();
@@ -157,20 +157,20 @@ internal partial class BeamSolidAnalyzer
 				transformationPlane = new TransformationPlane(coordinateSystem);
 				workPlaneHandler.SetCurrentTransformationPlane(transformationPlane);
 				ComputeBounds();
-				List<Polygon> list = new List<Polygon>();
+				List<Polygon> sectionPolygons = new List<Polygon>();
 				for (int i = 0; i < beams.Count; i++)
 				{
-					list.Add(GetCrossSectionPolygon(beams[i]));
+					sectionPolygons.Add(GetCrossSectionPolygon(beams[i]));
 				}
-				boundaryPolygon = UnionPolygons(list, true);
-				flag = false;
+				boundaryPolygon = UnionPolygons(sectionPolygons, true);
+				useBeamSolid = false;
 			}
 		}
 		else
 		{
 			beams.Add(beam);
 		}
-		if (flag)
+		if (useBeamSolid)
 		{
 			beamSolid = selectedBeam.GetSolid();
 			solids.Add(beamSolid);
@@ -209,12 +209,10 @@ internal partial class BeamSolidAnalyzer
 
 	private void LoadStrandPatterns()
 	{
-		int rowDirrection = structuresData.rowDirrection_30;
-		string rowNumberList = structuresData.rowNumberList_30;
 		constants.strandPatternStruct item = new constants.strandPatternStruct
 		{
-			rowDirrection = rowDirrection,
-			rowNumbersList = rowNumberList,
+			rowDirrection = structuresData.rowDirrection_30,
+			rowNumbersList = structuresData.rowNumberList_30,
 			column = structuresData.column_30,
 			size = structuresData.size_30,
 			grade = structuresData.grade_30,
@@ -563,38 +561,38 @@ internal partial class BeamSolidAnalyzer
 	private void ExpandStrandPatterns()
 	{
 		LoadStrandPatterns();
-		foreach (constants.strandPatternStruct items in inputStrandPatterns)
+		foreach (constants.strandPatternStruct pattern in inputStrandPatterns)
 		{
-			if (items.rowNumbersList.Length > 0 && (items.column.Length > 0 || items.columnD.Length > 0))
+			if (pattern.rowNumbersList.Length > 0 && (pattern.column.Length > 0 || pattern.columnD.Length > 0))
 			{
-				List<int> list = ParseNumberList(items.rowNumbersList, false);
+				List<int> rowNumbers = ParseNumberList(pattern.rowNumbersList, false);
 				int i = 0;
-				for (int count = list.Count; i < count; i++)
+				for (int count = rowNumbers.Count; i < count; i++)
 				{
-					int num2 = list[i];
-					if (num2 <= 0)
+					int rowNr = rowNumbers[i];
+					if (rowNr <= 0)
 					{
 						continue;
 					}
 					constants.strandPatternStruct item = new constants.strandPatternStruct
 					{
-						rowNr = num2,
-						rowDirrection = items.rowDirrection,
-						size = items.size,
-						grade = items.grade,
-						pull = items.pull,
-						start = items.start,
-						end = items.end,
-						column = items.column,
-						columnD = items.columnD
+						rowNr = rowNr,
+						rowDirrection = pattern.rowDirrection,
+						size = pattern.size,
+						grade = pattern.grade,
+						pull = pattern.pull,
+						start = pattern.start,
+						end = pattern.end,
+						column = pattern.column,
+						columnD = pattern.columnD
 					};
 					if (structuresData.sameAsFrontStart == 0)
 					{
 						item.end = item.start;
 					}
-					item.debondGroupNr = items.debondGroupNr;
-					item.debondGroupEndNr = items.debondGroupEndNr;
-					item.comment = items.comment;
+					item.debondGroupNr = pattern.debondGroupNr;
+					item.debondGroupEndNr = pattern.debondGroupEndNr;
+					item.comment = pattern.comment;
 					item.groupNr = 0;
 					item.start_ext = ((structuresData.strandExtIndex1 <= 1) ? 0.0 : structuresData.strandExt1);
 					item.end_ext = ((structuresData.strandExtIndex2 <= 1) ? 0.0 : structuresData.strandExt2);
