@@ -38,21 +38,21 @@ partial class BeamSolidAnalyzer
         //if we have strands in G02
         if (structuresData.rowNr_G02 != "")
         {
-            constants.strandPatternStruct _data = new constants.strandPatternStruct();
-            _data.rowNr = 2;
-            _data.size = structuresData.size_G02;
-            _data.grade = structuresData.grade_G02;
-            _data.pull = structuresData.pull_G02 * constants.multipleNewton; //from kN to N
-            _data.comment = (structuresData.G02_Comment.Trim() == string.Empty) ? string.Empty : structuresData.G02_Comment;
-            _data.start = structuresData.start_G02;
-            _data.end = structuresData.end_G02;
-            _data.useDebonding = structuresData.deb_G02;
-            _data.debondGroupNr = structuresData.debProfile_G02;
-            _data.debondGroupEndNr = structuresData.debProfile_G02_End;
-            _data.groupNr = 2;
-            _data.start_ext = structuresData.start_ext_G02;
-            _data.end_ext = structuresData.end_ext_G02;
-            this.strandList.Add(_data);
+            constants.strandPatternStruct data = new constants.strandPatternStruct();
+            data.rowNr = 2;
+            data.size = structuresData.size_G02;
+            data.grade = structuresData.grade_G02;
+            data.pull = structuresData.pull_G02 * constants.multipleNewton; //from kN to N
+            data.comment = (structuresData.G02_Comment.Trim() == string.Empty) ? string.Empty : structuresData.G02_Comment;
+            data.start = structuresData.start_G02;
+            data.end = structuresData.end_G02;
+            data.useDebonding = structuresData.deb_G02;
+            data.debondGroupNr = structuresData.debProfile_G02;
+            data.debondGroupEndNr = structuresData.debProfile_G02_End;
+            data.groupNr = 2;
+            data.start_ext = structuresData.start_ext_G02;
+            data.end_ext = structuresData.end_ext_G02;
+            this.strandList.Add(data);
             this.attributeNames.Add(structuresData.rowNr_G02);
         }
         else
@@ -96,7 +96,7 @@ partial class BeamSolidAnalyzer
             data.pull = structuresData.pull_G04 * constants.multipleNewton; //from kN to N
             data.comment = (structuresData.G04_Comment.Trim() == string.Empty) ? string.Empty : structuresData.G04_Comment;
             data.start = structuresData.start_G04;
-            data.end = structuresData.end_G04; ;
+            data.end = structuresData.end_G04;
             data.useDebonding = structuresData.deb_G04;
             data.debondGroupNr = structuresData.debProfile_G04;
             data.debondGroupEndNr = structuresData.debProfile_G04_End;
@@ -274,10 +274,10 @@ partial class BeamSolidAnalyzer
             {
                 for (int j = 0; j < constants.matrix_columns; j++)
                 {
-                    int x = this.strandMatrix[i, j];
-                    if (x != cs_net_lib.Constants.DEF)
+                    int groupNr = this.strandMatrix[i, j];
+                    if (groupNr != cs_net_lib.Constants.DEF)
                     {
-                        this.PlaceStrand(x, i + 1, j + 1, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i + 1, j + 1, this.matrixDirections[i], this.columnCounts[i]);
                     } //if //
                 } //for - columns 
             } //for - rows
@@ -291,10 +291,10 @@ partial class BeamSolidAnalyzer
                 for (int j = constants.matrix_columns - 1; j >= 0; j--)
                 {
                     //get stand number from array:
-                    int x = this.strandMatrix[i, j];
-                    if (x != cs_net_lib.Constants.DEF)
+                    int groupNr = this.strandMatrix[i, j];
+                    if (groupNr != cs_net_lib.Constants.DEF)
                     {
-                        this.PlaceStrand(x, i + 1, constants.matrix_columns - j, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i + 1, constants.matrix_columns - j, this.matrixDirections[i], this.columnCounts[i]);
                     } //if // 
                 } //for - columns
             } //for - rows
@@ -310,12 +310,12 @@ partial class BeamSolidAnalyzer
                 for (int j = middle_of_array; j < constants.matrix_columns; j++)
                 {
                     //get stand number from array:
-                    int x = this.strandMatrix[i, j];
-                    if (x != cs_net_lib.Constants.DEF)
+                    int groupNr = this.strandMatrix[i, j];
+                    if (groupNr != cs_net_lib.Constants.DEF)
                     {
                         if (j != middle_of_array || structuresData.columnLocation != 3)
                         {
-                            this.PlaceStrand(x, i + 1, j - middle_of_array, this.matrixDirections[i], this.columnCounts[i]);
+                            this.PlaceStrand(groupNr, i + 1, j - middle_of_array, this.matrixDirections[i], this.columnCounts[i]);
                         } //if // 
                     } //if // 
                 } //for - columns
@@ -328,8 +328,8 @@ partial class BeamSolidAnalyzer
             {
                 for (int j = 0; j < constants.matrix_columns; j++)
                 {
-                    int x = this.strandMatrix[i, j];
-                    if (x != cs_net_lib.Constants.DEF)
+                    int groupNr = this.strandMatrix[i, j];
+                    if (groupNr != cs_net_lib.Constants.DEF)
                     {
                         //distance from the middle of the array to left or to rights
                         int i_row = i + 1;
@@ -338,16 +338,16 @@ partial class BeamSolidAnalyzer
                         if (j < (constants.matrix_columns / 2)) { i_column = -1 * ((constants.matrix_columns / 2) - j); } //if 
                         else { i_column = j - (constants.matrix_columns / 2); } //else
 
-                        this.PlaceStrand(x, i_row, i_column, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i_row, i_column, this.matrixDirections[i], this.columnCounts[i]);
                     } //if // 
                 } //for - columns
 
                 //add last column
                 if (structuresData.columnLocation == 2) {
-                    int x = this.strandMatrix[i, 10];
-                    if (x != cs_net_lib.Constants.DEF)
+                    int groupNr = this.strandMatrix[i, 10];
+                    if (groupNr != cs_net_lib.Constants.DEF)
                     {
-                        this.PlaceStrand(x, i + 1, 0, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i + 1, 0, this.matrixDirections[i], this.columnCounts[i]);
                     } //if  
                 } //if 
             } //for - rows
@@ -613,7 +613,7 @@ partial class BeamSolidAnalyzer
         this.debondUserComponents.Add(data);
     } //function
 
-    private void PlaceStrand(int findRowNr, int i_row, int i_column, int offLeft, int offRight)
+    private void PlaceStrand(int findRowNr, int i_row, int i_column, int rowDirection, int matrixRowNumber)
     {
         bool found = false;
 
@@ -628,12 +628,11 @@ partial class BeamSolidAnalyzer
         //if we have the proper strand
         if (found)
         {
-            int i_index = j; //save index
-            constants.strandPatternStruct data = this.strandList[i_index]; //get data
-            data.rowDirrection = offLeft;
-            if (offRight == cs_net_lib.Constants.DEF)
+            constants.strandPatternStruct data = this.strandList[j]; //get data
+            data.rowDirrection = rowDirection;
+            if (matrixRowNumber == cs_net_lib.Constants.DEF)
             {
-                if (offLeft == 0)
+                if (rowDirection == 0)
                 {
                     data.rowNr = i_row;
                 }
@@ -642,7 +641,7 @@ partial class BeamSolidAnalyzer
                     data.rowNr = constants.matrix_rows - i_row + 1;
                 } //if 
             }
-            else { data.rowNr = offRight; } //if 
+            else { data.rowNr = matrixRowNumber; } //if 
             //add if for debonding in column
             if (data.useDebonding == 1)
             {
