@@ -54,8 +54,8 @@ internal partial class BeamSolidAnalyzer
         int startNr;
 
         //Convert the row distances into positions.
-        List<double> tempcch_ = gridSpacingsY;
-        ConvertToCumulative(ref tempcch_);
+        List<double> rowPositions = gridSpacingsY;
+        ConvertToCumulative(ref rowPositions);
 
         //Determine the starting serial number for the strand.
         startNr = structuresData.startNumber;
@@ -64,7 +64,7 @@ internal partial class BeamSolidAnalyzer
 
         List<double> tempWidthLocList;
         List<double> columnDistances;
-        int iiii;
+        int row;
         int topAndBottomColumnId;
         int topAndBottomColumnStartFrom;
         int topAndBottomColumnEndAt;
@@ -72,13 +72,13 @@ internal partial class BeamSolidAnalyzer
         //Columns placed one after another from the start of the beam.
         if (layoutMode == 2)
         {
-            for (iiii = 1; iiii < gridSpacingsY.Count; iiii++)
+            for (row = 1; row < gridSpacingsY.Count; row++)
             {
                 xPositionCounter = origin.Z;
 
                 if (rowData.Count != 0)
                 {
-                    columnDistances = (List<double>)rowData[iiii - 1];
+                    columnDistances = (List<double>)rowData[row - 1];
                 }
                 else
                 {
@@ -89,17 +89,17 @@ internal partial class BeamSolidAnalyzer
                 {
                     xPositionCounter += columnDistances[topAndBottomColumnId];
 
-                    if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                    if (offsetLists.Count >= row && ((List<double>)offsetLists[row - 1]).Count != 0)
                     {
-                        tempWidthLocList = (List<double>)offsetLists[iiii - 1];
+                        tempWidthLocList = (List<double>)offsetLists[row - 1];
                     }
                     else
                     {
                         tempWidthLocList = new List<double>();
-                        tempWidthLocList.Add(tempcch_[iiii]);
+                        tempWidthLocList.Add(rowPositions[row]);
                     }
 
-                    if (cableHelper.TryGetStrand(iiii, topAndBottomColumnId, ref strandSize, ref strandGrade,
+                    if (cableHelper.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText))
@@ -125,7 +125,7 @@ internal partial class BeamSolidAnalyzer
                                 if (createStrandAsIndicated == true)
                                 {
                                     InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
-                                        debondBottomPosition, iiii, topAndBottomColumnId, debondGroupNr, debondGroupEndNr,
+                                        debondBottomPosition, row, topAndBottomColumnId, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
                             }
@@ -138,27 +138,27 @@ internal partial class BeamSolidAnalyzer
         //Columns created left and right from the centre column.
         else if (layoutMode == 3)
         {
-            double yTemp, yTemp1;
+            double leftZ, rightZ;
 
-            for (iiii = 1; iiii < gridSpacingsY.Count; iiii++)
+            for (row = 1; row < gridSpacingsY.Count; row++)
             {
-                yTemp = xPositionCounter;
-                yTemp1 = xPositionCounter;
+                leftZ = xPositionCounter;
+                rightZ = xPositionCounter;
 
-                if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                if (offsetLists.Count >= row && ((List<double>)offsetLists[row - 1]).Count != 0)
                 {
-                    tempWidthLocList = ((List<double>)offsetLists[iiii - 1]);
+                    tempWidthLocList = ((List<double>)offsetLists[row - 1]);
                 }
                 else
                 {
                     tempWidthLocList = new List<double>();
-                    tempWidthLocList.Add(tempcch_[iiii]);
+                    tempWidthLocList.Add(rowPositions[row]);
                 }
                 //-----------------------
                 if (structuresData.columnLocation == 1 || structuresData.columnLocation == 2)
                 {
                     LeftColumns = false;
-                    LeftColumns = cableHelper.TryGetStrand(iiii, 0, ref strandSize, ref strandGrade,
+                    LeftColumns = cableHelper.TryGetStrand(row, 0, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText);
@@ -169,7 +169,7 @@ internal partial class BeamSolidAnalyzer
                             yPositionCounter = origin.Y + tempWidthLocList[ii];
                             //Calculate position of strand.
                             test = null;
-                            test = FindStrandSegmentAt(yTemp, yPositionCounter, false);
+                            test = FindStrandSegmentAt(leftZ, yPositionCounter, false);
 
                             if (HasLength(test))
                             {
@@ -185,7 +185,7 @@ internal partial class BeamSolidAnalyzer
                                 if (createStrandAsIndicated == true)
                                 {
                                     InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
-                                        debondBottomPosition, iiii, 0, debondGroupNr, debondGroupEndNr,
+                                        debondBottomPosition, row, 0, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
                             }
@@ -195,7 +195,7 @@ internal partial class BeamSolidAnalyzer
                 //---------------------------
                 if (rowData.Count != 0)
                 {
-                    columnDistances = (List<double>)rowData[iiii - 1];
+                    columnDistances = (List<double>)rowData[row - 1];
                 }
                 else
                 {
@@ -204,37 +204,37 @@ internal partial class BeamSolidAnalyzer
 
                 for (topAndBottomColumnId = 1; topAndBottomColumnId < columnDistances.Count; topAndBottomColumnId++)
                 {
-                    yTemp += columnDistances[topAndBottomColumnId];
-                    yTemp1 -= columnDistances[topAndBottomColumnId];
+                    leftZ += columnDistances[topAndBottomColumnId];
+                    rightZ -= columnDistances[topAndBottomColumnId];
 
-                    if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                    if (offsetLists.Count >= row && ((List<double>)offsetLists[row - 1]).Count != 0)
                     {
-                        tempWidthLocList = ((List<double>)offsetLists[iiii - 1]);
+                        tempWidthLocList = ((List<double>)offsetLists[row - 1]);
                     }
                     else
                     {
                         tempWidthLocList = new List<double>();
-                        tempWidthLocList.Add(tempcch_[iiii]);
+                        tempWidthLocList.Add(rowPositions[row]);
                     }
                     //--------------------
                     LeftColumns = false;
                     RightColumns = false;
 
-                    LeftColumns = cableHelper.TryGetStrand(iiii, topAndBottomColumnId, ref strandSize, ref strandGrade,
+                    LeftColumns = cableHelper.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText);
 
                     if (structuresData.columnLocation == 1 || structuresData.columnLocation == 3)
                     {
-                        RightColumns = cableHelper.TryGetStrand(iiii, topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
+                        RightColumns = cableHelper.TryGetStrand(row, topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
                             ref rightStrandPull, ref rightDebondTopPosition, ref rightDebondBottomPosition,
                             ref rightDebondGroupNr, ref rightDebondGroupEndNr, ref rightStrandGroupNr,
                             ref rightExtension_left, ref rightExtension_right, ref rightUserCommentsText);
                     }
                     else if (structuresData.columnLocation == 2 || structuresData.columnLocation == 4)
                     {
-                        RightColumns = cableHelper.TryGetStrand(iiii, -1 * topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
+                        RightColumns = cableHelper.TryGetStrand(row, -1 * topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
                             ref rightStrandPull, ref rightDebondTopPosition, ref rightDebondBottomPosition,
                             ref rightDebondGroupNr, ref rightDebondGroupEndNr, ref rightStrandGroupNr,
                             ref rightExtension_left, ref rightExtension_right, ref rightUserCommentsText);
@@ -248,7 +248,7 @@ internal partial class BeamSolidAnalyzer
                         {
                             //Calculate position of strand.
                             test = null;
-                            test = FindStrandSegmentAt(yTemp, yPositionCounter, false);
+                            test = FindStrandSegmentAt(leftZ, yPositionCounter, false);
 
                             if (HasLength(test))
                             {
@@ -266,7 +266,7 @@ internal partial class BeamSolidAnalyzer
                                 if (createStrandAsIndicated == true)
                                 {
                                     InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
-                                        debondBottomPosition, iiii, topAndBottomColumnStartFrom, debondGroupNr, debondGroupEndNr,
+                                        debondBottomPosition, row, topAndBottomColumnStartFrom, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
                             }
@@ -277,7 +277,7 @@ internal partial class BeamSolidAnalyzer
                         {
                             //Calculate position of strand.
                             test = null;
-                            test = FindStrandSegmentAt(yTemp1, yPositionCounter, false);
+                            test = FindStrandSegmentAt(rightZ, yPositionCounter, false);
 
                             if (HasLength(test))
                             {
@@ -302,7 +302,7 @@ internal partial class BeamSolidAnalyzer
                                 if (createStrandAsIndicated == true)
                                 {
                                     InsertStrand(test, startNr, rightStrandSize, rightStrandGrade, rightStrandPull, rightDebondTopPosition,
-                                        rightDebondBottomPosition, iiii, topAndBottomColumnEndAt, rightDebondGroupNr, rightDebondGroupEndNr,
+                                        rightDebondBottomPosition, row, topAndBottomColumnEndAt, rightDebondGroupNr, rightDebondGroupEndNr,
                                         rightStrandGroupNr, rightExtension_left, rightExtension_right, rightUserCommentsText);
                                 }
                             }
@@ -315,13 +315,13 @@ internal partial class BeamSolidAnalyzer
         //Columns placed one after another towards the start of the beam.
         else if (layoutMode == 1)
         {
-            for (iiii = 1; iiii < gridSpacingsY.Count; iiii++)
+            for (row = 1; row < gridSpacingsY.Count; row++)
             {
                 xPositionCounter = origin.Z;
 
                 if (rowData.Count != 0)
                 {
-                    columnDistances = (List<double>)rowData[iiii - 1];
+                    columnDistances = (List<double>)rowData[row - 1];
                 }
                 else
                 {
@@ -332,17 +332,17 @@ internal partial class BeamSolidAnalyzer
                 {
                     xPositionCounter -= columnDistances[topAndBottomColumnId];
 
-                    if (offsetLists.Count >= iiii && ((List<double>)offsetLists[iiii - 1]).Count != 0)
+                    if (offsetLists.Count >= row && ((List<double>)offsetLists[row - 1]).Count != 0)
                     {
-                        tempWidthLocList = (List<double>)offsetLists[iiii - 1];
+                        tempWidthLocList = (List<double>)offsetLists[row - 1];
                     }
                     else
                     {
                         tempWidthLocList = new List<double>();
-                        tempWidthLocList.Add(tempcch_[iiii]);
+                        tempWidthLocList.Add(rowPositions[row]);
                     }
 
-                    if (cableHelper.TryGetStrand(iiii, topAndBottomColumnId, ref strandSize, ref strandGrade,
+                    if (cableHelper.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText))
@@ -368,7 +368,7 @@ internal partial class BeamSolidAnalyzer
                                 if (createStrandAsIndicated == true)
                                 {
                                     InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
-                                        debondBottomPosition, iiii, topAndBottomColumnId, debondGroupNr, debondGroupEndNr,
+                                        debondBottomPosition, row, topAndBottomColumnId, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
                             }
@@ -381,15 +381,14 @@ internal partial class BeamSolidAnalyzer
 
     #endregion
 
-    private List<int> ParseNumberList(string inputString, bool nocolumnFlag)
+    private List<int> ParseNumberList(string inputString, bool includeCentreColumn)
     {
         bool isCommaSeparated = false;
 
         List<int> tempIDList = new List<int>();
         if (inputString == null) return tempIDList;
 
-        int strLength = inputString.Length;
-        if (strLength == 0) return tempIDList;
+        if (inputString.Length == 0) return tempIDList;
 
         System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
 
@@ -416,7 +415,7 @@ internal partial class BeamSolidAnalyzer
             {
                 //Check if a range is used e.g. 60-80
                 List<int> tempNumberList = new List<int>();
-                tempNumberList = ParseNumberRange(rangeArray[i], ci, nocolumnFlag);
+                tempNumberList = ParseNumberRange(rangeArray[i], ci, includeCentreColumn);
 
                 for (int j = 0; j < tempNumberList.Count; j++)
                 {
@@ -428,14 +427,14 @@ internal partial class BeamSolidAnalyzer
         return tempIDList;
     }
 
-    private List<int> ParseNumberRange(string singleString, System.Globalization.CultureInfo ci, bool nocolumnFlag)
+    private List<int> ParseNumberRange(string singleString, System.Globalization.CultureInfo ci, bool includeCentreColumn)
     {
         List<int> tempIDList = new List<int>();
 
         string[] rangeArray = singleString.Split('-');
 
-        int char_val = 1;
-        int char_to_val = 1;
+        int fromSign = 1;
+        int toSign = 1;
         bool char_from_valid = false;
         bool char_to_valid = false;
 
@@ -451,19 +450,19 @@ internal partial class BeamSolidAnalyzer
             //Negative start number
             if (rangeArray[i] == string.Empty && i == 0)
             {
-                char_val = -1;
+                fromSign = -1;
             }
             //Negative end number
             else if (rangeArray[i] == string.Empty && i > 0)
             {
-                char_to_val = -1;
+                toSign = -1;
             }
             else if (char_from_valid == false)
             {
                 try
                 {
                     number_from = int.Parse(rangeArray[i], ci);
-                    number_from = number_from * char_val;
+                    number_from = number_from * fromSign;
                     char_from_valid = true;
                     number_from_valid = true;
                 }
@@ -478,7 +477,7 @@ internal partial class BeamSolidAnalyzer
                 try
                 {
                     number_to = int.Parse(rangeArray[i], ci);
-                    number_to = number_to * char_to_val;
+                    number_to = number_to * toSign;
 
                     char_to_valid = true;
                     number_to_valid = true;
@@ -495,7 +494,7 @@ internal partial class BeamSolidAnalyzer
         {
             for (int j = number_from; j < number_to + 1; j++)
             {
-                if (j == 0 && nocolumnFlag == false)
+                if (j == 0 && includeCentreColumn == false)
                 {
                     continue;
                 }
@@ -513,12 +512,12 @@ internal partial class BeamSolidAnalyzer
     private void InsertStrand(LineSegment myLine, int strandSerialNumber, string lstrandSize, string lstrandGrade, double lstrandPull,
         double debondTopPosition, double debondBottomPosition, int rowNr, int columnNr,
         int group_nr_debond_from, int group_nr_debond_to, int group_number,
-        double extension_left, double extension_right, string lstrandGroupNr)
+        double extension_left, double extension_right, string userComment)
     {
         if (myLine == null) return;
 
-        int i23 = parts.Count;
-        int i24 = components.Count;
+        int partsBefore = parts.Count;
+        int componentsBefore = components.Count;
 
         constants.dataForUDAStruct UDAPoint;
         UDAPoint = new constants.dataForUDAStruct();
@@ -527,7 +526,7 @@ internal partial class BeamSolidAnalyzer
         points.Points.Add(myLine.Point1);
 
         RebarStrand myStrand = new RebarStrand();
-        int myInt = myStrand.Patterns.Add(points);
+        myStrand.Patterns.Add(points);
 
         myStrand.StartPoint = new Point(myLine.Point1.X, myLine.Point1.Y, myLine.Point1.Z);
         myStrand.EndPoint = new Point(myLine.Point2.X, myLine.Point2.Y, myLine.Point2.Z);
@@ -605,8 +604,8 @@ internal partial class BeamSolidAnalyzer
                 myStrand.Unbondings.Add(myUnbondingData);
             }
 
-            i23 = parts.Count;
-            i24 = components.Count;
+            partsBefore = parts.Count;
+            componentsBefore = components.Count;
 
             //-----------------
             if (structuresData.tubeAroundDebonding > 0)
@@ -659,9 +658,9 @@ internal partial class BeamSolidAnalyzer
         //Set user property
         if (structuresData.rebarDataSource == 0 || isInitialized == true)
         {
-            if (lstrandGroupNr != string.Empty)
+            if (userComment != string.Empty)
             {
-                myStrand.SetUserProperty(ResourceStrings.LookupString(63286), lstrandGroupNr);
+                myStrand.SetUserProperty(ResourceStrings.LookupString(63286), userComment);
             }
             else
             {
@@ -674,12 +673,12 @@ internal partial class BeamSolidAnalyzer
         {
             if (cs_net_lib.Compare.NZ(debondBottomPosition) || cs_net_lib.Compare.NZ(debondTopPosition))
             {
-                if (parts.Count - i23 == 2)
+                if (parts.Count - partsBefore == 2)
                 {
                     UDAPoint.tube1 = parts[parts.Count - 2];
                     UDAPoint.tube2 = parts[parts.Count - 1];
                 }
-                else if (parts.Count - i23 == 1)
+                else if (parts.Count - partsBefore == 1)
                 {
                     UDAPoint.tube1 = parts[parts.Count - 1];
                 }
@@ -689,12 +688,12 @@ internal partial class BeamSolidAnalyzer
         //Save associated userComponent for user export functionality.
         if (components.Count > 0)
         {
-            if (components.Count - i24 == 2)
+            if (components.Count - componentsBefore == 2)
             {
                 UDAPoint.component1 = components[components.Count - 2];
                 UDAPoint.component2 = components[components.Count - 1];
             }
-            else if (components.Count - i24 == 1)
+            else if (components.Count - componentsBefore == 1)
             {
                 UDAPoint.component1 = components[components.Count - 1];
             }
@@ -704,20 +703,20 @@ internal partial class BeamSolidAnalyzer
     }
 
     //----------------
-    private void CreateDebondTubes(LineSegment MyStrandLine, double lstart1, double lend1, int group_nr, int group_nr_1)
+    private void CreateDebondTubes(LineSegment MyStrandLine, double startLength, double endLength, int group_nr, int group_nr_1)
     {
         if (MyStrandLine == null)
             return;
 
-        Point doFillerP1 = MyStrandLine.Point1;
-        Point doFillerP2 = MyStrandLine.Point1 + new Point(lstart1, 0, 0);
-        Point doFillerP3 = MyStrandLine.Point2 - new Point(lend1, 0, 0);
-        Point p11 = MyStrandLine.Point2;
+        Point strandStart = MyStrandLine.Point1;
+        Point startTubeEnd = MyStrandLine.Point1 + new Point(startLength, 0, 0);
+        Point endTubeStart = MyStrandLine.Point2 - new Point(endLength, 0, 0);
+        Point strandEnd = MyStrandLine.Point2;
 
-        string comp;
-        string dupType;
-        dupType = string.Empty;
-        comp = string.Empty;
+        string startComment;
+        string endComment;
+        endComment = string.Empty;
+        startComment = string.Empty;
 
         if (group_nr >= 1 && group_nr <= 10)
         {
@@ -737,39 +736,39 @@ internal partial class BeamSolidAnalyzer
             group_nr_1 = 0;
         }
 
-        comp = debondTubeProfiles[group_nr].comment;
-        dupType = debondTubeProfiles[group_nr_1].comment;
+        startComment = debondTubeProfiles[group_nr].comment;
+        endComment = debondTubeProfiles[group_nr_1].comment;
 
-        if (cs_net_lib.Compare.GT(lstart1, 0.0))
+        if (cs_net_lib.Compare.GT(startLength, 0.0))
         {
             if (debondUserComponents[group_nr].createComponent == 0)
             {
                 NumberingSeries partNumbering = new NumberingSeries(debondTubeProfiles[group_nr].prefixPG, debondTubeProfiles[group_nr].startnoPG);
                 NumberingSeries assemblyNumbering = new NumberingSeries(debondTubeProfiles[group_nr].prefixAG, debondTubeProfiles[group_nr].startnoAG);
-                InsertTube(doFillerP1, doFillerP2,
+                InsertTube(strandStart, startTubeEnd,
                     debondTubeProfiles[group_nr].clas, debondTubeProfiles[group_nr].material,
-                    debondTubeProfiles[group_nr].name, debondTubeProfiles[group_nr].profile, comp,
+                    debondTubeProfiles[group_nr].name, debondTubeProfiles[group_nr].profile, startComment,
                     partNumbering, assemblyNumbering);
             }
             else
             {
-                InsertComponent(doFillerP1, doFillerP2, debondUserComponents[group_nr].componentName, debondUserComponents[group_nr].componentFile);
+                InsertComponent(strandStart, startTubeEnd, debondUserComponents[group_nr].componentName, debondUserComponents[group_nr].componentFile);
             }
         }
-        if (cs_net_lib.Compare.GT(lend1, 0.0))
+        if (cs_net_lib.Compare.GT(endLength, 0.0))
         {
             if (debondUserComponents[group_nr_1].createComponent == 0)
             {
                 NumberingSeries partNumbering = new NumberingSeries(debondTubeProfiles[group_nr_1].prefixPG, debondTubeProfiles[group_nr_1].startnoPG);
                 NumberingSeries assemblyNumbering = new NumberingSeries(debondTubeProfiles[group_nr_1].prefixAG, debondTubeProfiles[group_nr_1].startnoAG);
-                InsertTube(doFillerP3, p11,
+                InsertTube(endTubeStart, strandEnd,
                     debondTubeProfiles[group_nr_1].clas, debondTubeProfiles[group_nr_1].material, debondTubeProfiles[group_nr_1].name,
-                    debondTubeProfiles[group_nr_1].profile, dupType,
+                    debondTubeProfiles[group_nr_1].profile, endComment,
                     partNumbering, assemblyNumbering);
             }
             else
             {
-                InsertComponent(doFillerP3, p11, debondUserComponents[group_nr_1].componentName, debondUserComponents[group_nr_1].componentFile);
+                InsertComponent(endTubeStart, strandEnd, debondUserComponents[group_nr_1].componentName, debondUserComponents[group_nr_1].componentFile);
             }
         }
     }
@@ -871,11 +870,10 @@ internal partial class BeamSolidAnalyzer
     {
         Component newComponent = new Component();
         ComponentInput cInput = new ComponentInput();
-        bool flag;
         int componentNumber;
 
-        flag = cInput.AddOneInputPosition(Point1C);
-        flag = cInput.AddOneInputPosition(Point2C);
+        cInput.AddOneInputPosition(Point1C);
+        cInput.AddOneInputPosition(Point2C);
 
         newComponent.Name = ComponentNameStr;
 
@@ -912,13 +910,13 @@ internal partial class BeamSolidAnalyzer
     //----------------
     private void BuildStrandPatterns()
     {
-        bool nocolumnFlag = false;
+        bool includeCentreColumn = false;
         List<int> columnList = new List<int>();
         List<int> debondColumnList = new List<int>();
 
         if (structuresData.columnLocation == 1 || structuresData.columnLocation == 2)
         {
-            nocolumnFlag = true;
+            includeCentreColumn = true;
         }
 
         for (int i = 0; i < strandPatterns.Count; i++)
@@ -927,8 +925,8 @@ internal partial class BeamSolidAnalyzer
             debondColumnList.Clear();
 
             constants.strandPatternStruct pattern = strandPatterns[i];
-            columnList = ParseNumberList(pattern.column, nocolumnFlag);
-            debondColumnList = ParseNumberList(pattern.columnD, nocolumnFlag);
+            columnList = ParseNumberList(pattern.column, includeCentreColumn);
+            debondColumnList = ParseNumberList(pattern.columnD, includeCentreColumn);
 
             //Strands without debonding.
             for (int j = 0; j < columnList.Count; j++)
