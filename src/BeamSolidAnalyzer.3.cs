@@ -17,12 +17,12 @@ internal partial class BeamSolidAnalyzer
 {
     private void ReadPatterns()
     {
-        int emptyIndex = (int)Cs.DEF;
+        int emptyIndex = Cs.DEF;
         string emptyPattern = "";
-        for (int i = 1; i < 21; i++)
+        for (int i = 1; i < matrix_columns; i++)
             emptyPattern += listSeparator.ToString();
         string pattern = "";
-        for (int row = 0; row < 20; row++)
+        for (int row = 0; row < matrix_rows; row++)
         {
             switch (row)
             {
@@ -90,29 +90,29 @@ internal partial class BeamSolidAnalyzer
             if (pattern != null && pattern != "" && pattern != emptyPattern && attributeNames != null)
             {
                 string[] names = pattern.Split(new char[] { listSeparator });
-                if (names.Length == 21)
+                if (names.Length == matrix_columns)
                 {
                     if (structuresData.strandsEqual == 0)
                     {
-                        for (int col = 0; col < 21; col++)
+                        for (int col = 0; col < matrix_columns; col++)
                             strandMatrix[row, col] = FindStrandNameIndex(names[col]);
                     }
                     else
                     {
                         // all positions take the last strand name
-                        for (int col = 0; col < 21; col++)
+                        for (int col = 0; col < matrix_columns; col++)
                             strandMatrix[row, col] = FindStrandNameIndex(names[names.Length - 1]);
                     }
                 }
                 else
                 {
-                    for (int col = 0; col < 21; col++)
+                    for (int col = 0; col < matrix_columns; col++)
                         strandMatrix[row, col] = emptyIndex;
                 }
             }
             else
             {
-                for (int col = 0; col < 21; col++)
+                for (int col = 0; col < matrix_columns; col++)
                     strandMatrix[row, col] = emptyIndex;
             }
         }
@@ -182,7 +182,7 @@ internal partial class BeamSolidAnalyzer
         else
         {
             string spacing = "";
-            for (int row = 0; row < 20; row++)
+            for (int row = 0; row < matrix_rows; row++)
             {
                 switch (row)
                 {
@@ -294,7 +294,7 @@ internal partial class BeamSolidAnalyzer
         {
             foreach (double d in gridSpacingsY)
                 coord += d;
-            double z = origin.Y + coord;
+            double rowY = origin.Y + coord;
             // Create external strands
             if (structuresData.whichStrandsCreate == 0)
             {
@@ -338,16 +338,16 @@ internal partial class BeamSolidAnalyzer
                     for (int i = (gridSpacingsY.Count - 1); i >= 0; i--)
                     {
                         CoordZ = origin.Z;
-                        List<double> ccgL = null;
+                        List<double> columnSpacings = null;
                         if (rowData.Count != 0)
-                            ccgL = (List<double>)rowData[i];
+                            columnSpacings = (List<double>)rowData[i];
                         else
-                            ccgL = defaultSpacings;
-                        for (int j = 1; j < ccgL.Count; j++)
+                            columnSpacings = defaultSpacings;
+                        for (int j = 1; j < columnSpacings.Count; j++)
                         {
                             if (!isRow)
                             {
-                                CoordZ = CoordZ + ccgL[j];
+                                CoordZ = CoordZ + columnSpacings[j];
                                 LineSegment row = null;
                                 row = FindStrandSegmentAt(CoordZ, CoordY);
                                 if (HasLength(row) && IsStrandInsideBorder(row, structuresData.minimalBorderDistance))
@@ -360,7 +360,7 @@ internal partial class BeamSolidAnalyzer
                             }
                             else
                             {
-                                CoordZ = CoordZ + ccgL[j];
+                                CoordZ = CoordZ + columnSpacings[j];
                                 LineSegment row = null;
                                 row = FindStrandSegmentAt(CoordZ, CoordY);
                                 if (HasLength(row) && IsStrandInsideBorder(row, structuresData.minimalBorderDistance))
@@ -381,16 +381,16 @@ internal partial class BeamSolidAnalyzer
                     for (int i = (gridSpacingsY.Count - 1); i >= 0; i--)
                     {
                         CoordZ = origin.Z;
-                        List<double> ccgR = null;
+                        List<double> columnSpacings = null;
                         if (rowData.Count != 0)
-                            ccgR = (List<double>)rowData[i];
+                            columnSpacings = (List<double>)rowData[i];
                         else
-                            ccgR = defaultSpacings;
-                        for (int j = 1; j < ccgR.Count; j++)
+                            columnSpacings = defaultSpacings;
+                        for (int j = 1; j < columnSpacings.Count; j++)
                         {
                             if (!isRow)
                             {
-                                CoordZ = CoordZ - ccgR[j];
+                                CoordZ = CoordZ - columnSpacings[j];
                                 LineSegment row = null;
                                 row = FindStrandSegmentAt(CoordZ, CoordY);
                                 if (HasLength(row) && IsStrandInsideBorder(row, structuresData.minimalBorderDistance))
@@ -403,7 +403,7 @@ internal partial class BeamSolidAnalyzer
                             }
                             else
                             {
-                                CoordZ = CoordZ - ccgR[j];
+                                CoordZ = CoordZ - columnSpacings[j];
                                 LineSegment row = null;
                                 row = FindStrandSegmentAt(CoordZ, CoordY);
                                 if (HasLength(row) && IsStrandInsideBorder(row, structuresData.minimalBorderDistance))
@@ -416,21 +416,21 @@ internal partial class BeamSolidAnalyzer
                         CoordY -= gridSpacingsY[i];
                     }
                 }
-                int cz = Math.Max(rowNumberR, rowNumberL);
-                cz = Math.Max(cz, rowNumberColumn);
-                lastStrandRow = cz;
+                int lastRow = Math.Max(rowNumberR, rowNumberL);
+                lastRow = Math.Max(lastRow, rowNumberColumn);
+                lastStrandRow = lastRow;
             }
             else if (structuresData.whichStrandsCreate == 1)
             {
                 double limitY = maxPoint.Y;
                 for (int i = (gridSpacingsY.Count - 1); i >= 0; i--)
                 {
-                    if (z + structuresData.minimalBorderDistance < limitY)
+                    if (rowY + structuresData.minimalBorderDistance < limitY)
                     {
                         lastStrandRow = i;
                         break;
                     }
-                    z = z - gridSpacingsY[i];
+                    rowY = rowY - gridSpacingsY[i];
                 }
                 if (structuresData.strandExtIndex1 == 1 || structuresData.strandExtIndex1 == 3 || structuresData.strandExtIndex2 == 1 || structuresData.strandExtIndex2 == 3)
                     ComputeCableSegments();
@@ -529,11 +529,11 @@ internal partial class BeamSolidAnalyzer
                     else
                     {
                         // byCoutUp
-                        int number = lastStrandRow - (columnCounts.Length - i);
-                        if (number >= 0)
+                        int targetRow = lastStrandRow - (columnCounts.Length - i);
+                        if (targetRow >= 0)
                         {
-                            rowData[number] = columnData[i];
-                            offsetLists[number] = storedItems[i];
+                            rowData[targetRow] = columnData[i];
+                            offsetLists[targetRow] = storedItems[i];
                             // Clear if is necesary - for corect print
                             if (!rowNumbersAll.Contains(i) && rowData.Count > 0)
                                 rowData[i] = defaultSpacings;
@@ -550,8 +550,8 @@ internal partial class BeamSolidAnalyzer
                             if (!rowNumbersAll.Contains(i) && commentValues[i] != "" && offsetLists.Count > 0)
                                 offsetLists[i] = new List<double>();
                         }
-                        if (number >= 0 && !rowNumbersDesign.Contains(number) && ((List<double>)offsetLists[number]).Count != 0)
-                            rowNumbersDesign.Add(number);
+                        if (targetRow >= 0 && !rowNumbersDesign.Contains(targetRow) && ((List<double>)offsetLists[targetRow]).Count != 0)
+                            rowNumbersDesign.Add(targetRow);
                     }
                 }
             }
@@ -595,7 +595,7 @@ internal partial class BeamSolidAnalyzer
         if (structuresData.rebarDataSource == 1)
         {
             List <double> sp = new List<double>();
-            for (int i = 19; i >= 0; i--)
+            for (int i = matrix_rows - 1; i >= 0; i--)
             {
                 if (columnCounts[i] != 0)
                 {
@@ -730,7 +730,7 @@ internal partial class BeamSolidAnalyzer
         structuresData.Validate();
     }
 
-    private LineSegment FindStrandSegment(double coordZ, double coordY, bool dreapta, bool parteIzolata = false)
+    private LineSegment FindStrandSegment(double coordZ, double coordY, bool allowProbe, bool parteIzolata = false)
     {
         LineSegment strandSegment;
         Polygon polygon = new Polygon();
@@ -738,8 +738,8 @@ internal partial class BeamSolidAnalyzer
         strandSegment = null;
         double minX = 50000; // minim row coordinate X
         double maxX = -50000; // Maxim row coordinate X
-        int selected2 = 0; // minim row coordinate X number
-        int selected = 0; // Maxim row coordinate X number
+        int minIndex = 0; // minim row coordinate X number
+        int maxIndex = 0; // Maxim row coordinate X number
         Point ps = new Point(minPoint.X - 50000, coordY, coordZ);
         Point ps1 = new Point(maxPoint.X + 50000, coordY, coordZ);
         for (int i = 0; i < solids.Count; i++)
@@ -754,25 +754,25 @@ internal partial class BeamSolidAnalyzer
                 if (Compare.LT(point3.X, minX))
                 {
                     minX = point3.X;
-                    selected2 = i;
+                    minIndex = i;
                 }
                 if (Compare.GT(point3.X, maxX))
                 {
                     maxX = point3.X;
-                    selected = i;
+                    maxIndex = i;
                 }
             }
         }
         if (polygon.Points.Count == 1)
         {
-            if (dreapta)
+            if (allowProbe)
             {
                 polygon.Points.Clear();
                 polygon = BuildProbePolygon(coordZ, coordY);
                 minX = 50000;
                 maxX = -50000;
-                selected2 = 0;
-                selected = 0;
+                minIndex = 0;
+                maxIndex = 0;
                 for (int i = 0; i < polygon.Points.Count; i++)
                 {
                     if (polygon.Points[i].GetType().FullName.Equals("Tekla.Structures.Geometry3d.Point"))
@@ -781,12 +781,12 @@ internal partial class BeamSolidAnalyzer
                         if (Compare.LT(point3.X, minX))
                         {
                             minX = point3.X;
-                            selected2 = i;
+                            minIndex = i;
                         }
                         if (Compare.GT(point3.X, maxX))
                         {
                             maxX = point3.X;
-                            selected = i;
+                            maxIndex = i;
                         }
                     }
                 }
@@ -796,11 +796,11 @@ internal partial class BeamSolidAnalyzer
         {
             Point point3 = null, point4 = null;
             if (structuresData.strandExtIndex1 == 0 || structuresData.strandExtIndex1 == 2)
-                point3 = new Point(polygon.Points[selected2] as Point);
+                point3 = new Point(polygon.Points[minIndex] as Point);
             else if (structuresData.strandExtIndex1 == 1 || structuresData.strandExtIndex1 == 3)
                 point3 = new Point(minPoint.X, coordY, coordZ);
             if (structuresData.strandExtIndex2 == 0 || structuresData.strandExtIndex2 == 2)
-                point4 = new Point(polygon.Points[selected] as Point);
+                point4 = new Point(polygon.Points[maxIndex] as Point);
             else if (structuresData.strandExtIndex2 == 1 || structuresData.strandExtIndex2 == 3)
                 point4 = new Point(maxPoint.X, coordY, coordZ);
             if (point3 != null && point4 != null)
@@ -827,7 +827,7 @@ internal partial class BeamSolidAnalyzer
     {
         Polygon pl = new Polygon();
         LineSegment ct = FindStrandSegment(coordZ + 0.26, coordY, false);
-        int size = 0;
+        int probeSide = 0;
         if (ct == null)
         {
             ct = FindStrandSegment(coordZ - 0.26, coordY, false);
@@ -838,36 +838,36 @@ internal partial class BeamSolidAnalyzer
                 {
                     ct = FindStrandSegment(coordZ, coordY - 0.26, false);
                     if (ct != null)
-                        size = 2;
+                        probeSide = 2;
                 }
                 else
-                    size = 1;
+                    probeSide = 1;
             }
             else
-                size = 4;
+                probeSide = 4;
         }
         else
-            size = 3;
-        if (ct != null && size != 0)
+            probeSide = 3;
+        if (ct != null && probeSide != 0)
         {
             Point p1 = ct.Point1;
             Point p2 = ct.Point2;
-            if (size == 1)
+            if (probeSide == 1)
             {
                 p1.Y = p1.Y - 0.26;
                 p2.Y = p2.Y - 0.26;
             }
-            else if (size == 2)
+            else if (probeSide == 2)
             {
                 p1.Y = p1.Y + 0.26;
                 p2.Y = p2.Y + 0.26;
             }
-            else if (size == 3)
+            else if (probeSide == 3)
             {
                 p1.Z = p1.Z - 0.26;
                 p2.Z = p2.Z - 0.26;
             }
-            else if (size == 4)
+            else if (probeSide == 4)
             {
                 p1.Z = p1.Z + 0.26;
                 p2.Z = p2.Z + 0.26;
