@@ -32,32 +32,32 @@ partial class BeamSolidAnalyzer
 			}
 			setPlane.Begin(new Point(0.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0), new Vector(0.0, 0.0, 1.0));
 			polygon = polygons[0];
-			bool flag = false;
+			bool merged = false;
 			PolygonOperation polygonOperation = new PolygonOperation();
-			List<List<Polygon>> list = new List<List<Polygon>>();
+			List<List<Polygon>> holes = new List<List<Polygon>>();
 			polygons = new List<Polygon>(polygons);
 			int retries = polygons.Count * polygons.Count;
 			for (int k = 1; k < polygons.Count; k++)
 			{
-				List<PolygonOperation.PolygonWithHoles> list2 = polygonOperation.PolygonOperations(polygon, polygons[k], PolygonOperation.PolygonOperationsEnum.UNION);
-				if (list2.Count > 1 && retries-- > 0)
+				List<PolygonOperation.PolygonWithHoles> union = polygonOperation.PolygonOperations(polygon, polygons[k], PolygonOperation.PolygonOperationsEnum.UNION);
+				if (union.Count > 1 && retries-- > 0)
 				{
 					// apart from the union so far: join it again after the others, which may link the two
 					polygons.Add(polygons[k]);
 					continue;
 				}
-				if (list2.Count > 0)
+				if (union.Count > 0)
 				{
 					polygon = new Polygon();
-					polygon = list2[0].contourPolygon;
-					flag = true;
-					if (list2[0].innerPolygons.Count > 0)
+					polygon = union[0].contourPolygon;
+					merged = true;
+					if (union[0].innerPolygons.Count > 0)
 					{
-						list.Add(list2[0].innerPolygons);
+						holes.Add(union[0].innerPolygons);
 					}
 				}
 			}
-			if (flag)
+			if (merged)
 			{
 				setPlane.Add(new Polygon[]
 				{
@@ -77,11 +77,10 @@ partial class BeamSolidAnalyzer
 		Solid solid = part.GetSolid(Solid.SolidCreationTypeEnum.PLANECUTTED);
 		ArrayList arrayList = new ArrayList();
 		FaceEnumerator faceEnumerator = solid.GetFaceEnumerator();
-		List<double> list2 = new List<double>();
+		List<double> seenX = new List<double>();
 		while (faceEnumerator.MoveNext())
 		{
-			Face current = faceEnumerator.Current;
-			Face face = current;
+			Face face = faceEnumerator.Current;
 			if (face != null)
 			{
 				arrayList.Add(face.Normal);
@@ -94,11 +93,11 @@ partial class BeamSolidAnalyzer
 						VertexEnumerator vertexEnumerator = loop.GetVertexEnumerator();
 						while (vertexEnumerator.MoveNext())
 						{
-							Point current2 = vertexEnumerator.Current;
-							if (current2 != null && !list2.Contains(current2.X))
+							Point vertex = vertexEnumerator.Current;
+							if (vertex != null && !seenX.Contains(vertex.X))
 							{
-								list.Add(current2);
-								list2.Add(current2.X);
+								list.Add(vertex);
+								seenX.Add(vertex.X);
 							}
 						}
 					}
@@ -110,44 +109,43 @@ partial class BeamSolidAnalyzer
 
 	private bool IsPointInside(List<Point> outline, Point point)
 	{
-		bool flag = false;
+		bool inside = false;
 		int i = 0;
 		while (i < outline.Count)
 		{
-			int num2 = i + 1;
-			if (num2 == outline.Count)
+			int next = i + 1;
+			if (next == outline.Count)
 			{
-				num2 = 0;
+				next = 0;
 			}
-			if ((Compare.LT(outline[i].Y, point.Y) && Compare.GE(outline[num2].Y, point.Y)) || (Compare.LT(outline[num2].Y, point.Y) && Compare.GE(outline[i].Y, point.Y)))
+			if ((Compare.LT(outline[i].Y, point.Y) && Compare.GE(outline[next].Y, point.Y)) || (Compare.LT(outline[next].Y, point.Y) && Compare.GE(outline[i].Y, point.Y)))
 			{
-				double num3 = point.Y - outline[i].Y;
-				double num4 = outline[num2].Y - outline[i].Y;
-				double num5 = outline[num2].Z - outline[i].Z;
-				if (Compare.LT(outline[i].Z + num3 / num4 * num5, point.Z))
+				double dy = point.Y - outline[i].Y;
+				double edgeDy = outline[next].Y - outline[i].Y;
+				double edgeDz = outline[next].Z - outline[i].Z;
+				if (Compare.LT(outline[i].Z + dy / edgeDy * edgeDz, point.Z))
 				{
-					flag = !flag;
+					inside = !inside;
 				}
 			}
 			i++;
 		}
-		return flag;
+		return inside;
 	}
 
 	private void RemoveDuplicatePolygons(ref List<Polygon> polygons)
 	{
 		for (int i = 0; i < polygons.Count - 1; i++)
 		{
-			int num = i + 1;
-			while (num < polygons.Count)
+			int j = i + 1;
+			while (j < polygons.Count)
 			{
-				bool flag2 = this.PolygonsEqual(polygons[i], polygons[num]);
-				if (flag2)
+				if (this.PolygonsEqual(polygons[i], polygons[j]))
 				{
-					bool flag3 = polygons.Remove(polygons[num]);
-					num--;
+					polygons.Remove(polygons[j]);
+					j--;
 				}
-				num++;
+				j++;
 			}
 		}
 	}
@@ -162,9 +160,9 @@ partial class BeamSolidAnalyzer
 		else
 		{
 			Vector vector = new Vector((contour.Points[0] as Point) - (contour.Points[contour.Points.Count - 1] as Point));
-			double num = vector.Normalize();
+			vector.Normalize();
 			Vector vector2 = new Vector((contour.Points[1] as Point) - (contour.Points[0] as Point));
-			double num2 = vector2.Normalize();
+			vector2.Normalize();
 			if (!vector2.Equals(vector))
 			{
 				polygon.Points.Add(contour.Points[0] as Point);
@@ -196,15 +194,15 @@ partial class BeamSolidAnalyzer
 		list.Add(new Point(points[0]));
 		for (int i = 1; i < points.Count - 1; i++)
 		{
-			bool flag = Compare.GE(Math.Abs(list[list.Count - 1].X - points[i].X), 20.0);
-			bool flag2 = Compare.GE(Math.Abs(points[i + 1].X - points[i].X), 20.0);
-			if (flag)
+			bool farFromPrevious = Compare.GE(Math.Abs(list[list.Count - 1].X - points[i].X), 20.0);
+			bool farFromNext = Compare.GE(Math.Abs(points[i + 1].X - points[i].X), 20.0);
+			if (farFromPrevious)
 			{
 				list.Add(new Point(points[i]));
 			}
 			else
 			{
-				if (flag2)
+				if (farFromNext)
 				{
 					list.Add(new Point(points[i]));
 				}
@@ -223,8 +221,7 @@ partial class BeamSolidAnalyzer
 			{
 				Point point = new Point(polygon.Points[j] as Point);
 				point.X = 0.0;
-				Point point2 = point;
-				polygon.Points[j] = point2;
+				polygon.Points[j] = point;
 			}
 			polygons[i] = polygon;
 		}
@@ -252,15 +249,13 @@ partial class BeamSolidAnalyzer
 	private int CompareByX(Point first, Point second)
 	{
 		int num = 0;
-		bool flag = Compare.GT(first.X, second.X);
-		if (flag)
+		if (Compare.GT(first.X, second.X))
 		{
 			num = 1;
 		}
 		else
 		{
-			bool flag2 = Compare.LT(first.X, second.X);
-			if (flag2)
+			if (Compare.LT(first.X, second.X))
 			{
 				num = -1;
 			}
@@ -270,15 +265,13 @@ partial class BeamSolidAnalyzer
 
 	private bool PolygonsEqual(Polygon first, Polygon second)
 	{
-		bool flag = Compare.NE(first.Points.Count, second.Points.Count);
-		if (flag)
+		if (Compare.NE(first.Points.Count, second.Points.Count))
 		{
 			return false;
 		}
 		for (int i = 0; i < first.Points.Count; i++)
 		{
-			bool flag2 = Geo.CompareTwoPoints3D(first.Points[i] as Point, second.Points[i] as Point);
-			if (!flag2)
+			if (!Geo.CompareTwoPoints3D(first.Points[i] as Point, second.Points[i] as Point))
 			{
 				return false;
 			}
@@ -292,10 +285,8 @@ partial class BeamSolidAnalyzer
 		for (int i = 0; i < points.Count; i++)
 		{
 			Point point = points[i] as Point;
-			Point point2 = point;
-			point2.X = Math.Round(point2.X, 4);
-			Point point3 = point;
-			point3.Y = Math.Round(point3.Y, 4);
+			point.X = Math.Round(point.X, 4);
+			point.Y = Math.Round(point.Y, 4);
 			point.Z = Math.Round(point.Z, 4);
 			polygon.Points.Add(point);
 		}
@@ -347,8 +338,7 @@ partial class BeamSolidAnalyzer
 	{
 		List<Beam> list = new List<Beam>();
 		list.AddRange(this.beam.GetAssembly().GetModelObjects<Beam>(true));
-		bool flag = list.Count > 1;
-		if (flag)
+		if (list.Count > 1)
 		{
 			this.minPoint = list[0].GetSolid().MinimumPoint;
 			for (int i = 1; i < list.Count; i++)
