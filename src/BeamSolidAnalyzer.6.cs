@@ -157,7 +157,7 @@ internal partial class BeamSolidAnalyzer
             ModelObject subassembly = partList[i] as ModelObject;
             if (subassembly.Identifier.ID == ExcludedElement.Identifier.ID)
             {
-                bool result = EAssembly.Remove(ExcludedElement);
+                EAssembly.Remove(ExcludedElement);
                 EAssembly.Modify();
             }//end of "if (subassembly.Identifier.ID == ExcludedElement.Identifier.ID)"
         }
@@ -264,7 +264,7 @@ internal partial class BeamSolidAnalyzer
             ModelObject subassembly = partList[i] as ModelObject;
             if (subassembly.Identifier.ID == Comp.Identifier.ID)
             {
-                bool result = TestAssembly.Remove(Comp);
+                TestAssembly.Remove(Comp);
                 TestAssembly.Modify();
             }//end of "if (subassembly.Identifier.ID == Comp.Identifier.ID)"
         }
@@ -393,12 +393,12 @@ internal partial class BeamSolidAnalyzer
     /// <returns>Position of the name, or the default value when it is not in the list.</returns>
     private int FindStrandNameIndex(string strForParse)
     {
-        int idDir = (int)cs_net_lib.Constants.DEF;
+        int index = cs_net_lib.Constants.DEF;
 
         if (attributeNames.Contains(strForParse))
-            idDir = attributeNames.IndexOf(strForParse) + 1;
+            index = attributeNames.IndexOf(strForParse) + 1;
 
-        return idDir;
+        return index;
     }//end of "int FindStrandNameIndex(string strForParse)"
 
     /// <summary>
@@ -421,7 +421,7 @@ internal partial class BeamSolidAnalyzer
         if (strandData != null && strandData.Count > 0)
         {
             double coordXSum = 0, coordYSum = 0, pullSum = 0;
-            int valInt = (int)cs_net_lib.Constants.DEF;
+            int undefined = cs_net_lib.Constants.DEF;
             int cont;
             double temp;
 
@@ -431,13 +431,13 @@ internal partial class BeamSolidAnalyzer
             //do not upload on uda's Strands if do not exist uda's
             for (int i = 0; i < strandData.Count; i++)
             {
-                constants.dataForUDAStruct temStr = strandData[i];
+                constants.dataForUDAStruct strand = strandData[i];
 
                 Hashtable tableOfDouble = new Hashtable();
-                temStr.rebar.GetDoubleUserProperties(ref tableOfDouble);
+                strand.rebar.GetDoubleUserProperties(ref tableOfDouble);
 
                 Hashtable tableOfInt = new Hashtable();
-                temStr.rebar.GetIntegerUserProperties(ref tableOfInt);
+                strand.rebar.GetIntegerUserProperties(ref tableOfInt);
 
                 //uda strandConfNum
                 if (structuresData.strandConfNum != string.Empty && structuresData.valueUDA != string.Empty)
@@ -447,9 +447,9 @@ internal partial class BeamSolidAnalyzer
                         case 0:
                             //clear uda before set
                             if (tableOfDouble.ContainsKey(structuresData.strandConfNum) || tableOfInt.ContainsKey(structuresData.strandConfNum))
-                                temStr.rebar.SetUserProperty(structuresData.strandConfNum, cs_net_lib.Constants.DEF);
+                                strand.rebar.SetUserProperty(structuresData.strandConfNum, cs_net_lib.Constants.DEF);
 
-                            temStr.rebar.SetUserProperty(structuresData.strandConfNum, structuresData.valueUDA);
+                            strand.rebar.SetUserProperty(structuresData.strandConfNum, structuresData.valueUDA);
                             break;
                         case 1:
                             if (true == int.TryParse(structuresData.valueUDA, out cont))
@@ -459,16 +459,16 @@ internal partial class BeamSolidAnalyzer
                                     tempInt = tempInt.Substring(0, tempInt.IndexOf('.'));
                                 else if (tempInt.Contains(","))
                                     tempInt = tempInt.Substring(0, tempInt.IndexOf(','));
-                                temStr.rebar.SetUserProperty(structuresData.strandConfNum, tempInt);
+                                strand.rebar.SetUserProperty(structuresData.strandConfNum, tempInt);
                             }
                             break;
                         case 2:
                             if (true == double.TryParse(structuresData.valueUDA, out temp))
-                                temStr.rebar.SetUserProperty(structuresData.strandConfNum, temp);
+                                strand.rebar.SetUserProperty(structuresData.strandConfNum, temp);
                             break;
                         case 3:
                             if (true == int.TryParse(structuresData.valueUDA, out cont))
-                                temStr.rebar.SetUserProperty(structuresData.strandConfNum, cont);
+                                strand.rebar.SetUserProperty(structuresData.strandConfNum, cont);
                             break;
                         default:
                             break;
@@ -483,25 +483,25 @@ internal partial class BeamSolidAnalyzer
                         //clear uda before set
                         case 0:
                             if (tableOfDouble.ContainsKey(structuresData.strandNum) || tableOfInt.ContainsKey(structuresData.strandNum))
-                                temStr.rebar.SetUserProperty(structuresData.strandNum, cs_net_lib.Constants.DEF);
+                                strand.rebar.SetUserProperty(structuresData.strandNum, cs_net_lib.Constants.DEF);
 
-                            string temp1 = temStr.strandNumber.ToString();
+                            string temp1 = strand.strandNumber.ToString();
                             if (temp1.Contains("."))
                                 temp1 = temp1.Substring(0, temp1.IndexOf('.'));
                             else if (temp1.Contains(","))
                                 temp1 = temp1.Substring(0, temp1.IndexOf(','));
 
-                            temStr.rebar.SetUserProperty(structuresData.strandNum, temp1);
+                            strand.rebar.SetUserProperty(structuresData.strandNum, temp1);
                             break;
                         case 1:
-                            temStr.rebar.SetUserProperty(structuresData.strandNum, temStr.strandNumber);
+                            strand.rebar.SetUserProperty(structuresData.strandNum, strand.strandNumber);
                             break;
                         case 2:
-                            temp = temStr.strandNumber;
-                            temStr.rebar.SetUserProperty(structuresData.strandNum, temp);
+                            temp = strand.strandNumber;
+                            strand.rebar.SetUserProperty(structuresData.strandNum, temp);
                             break;
                         case 3:
-                            temStr.rebar.SetUserProperty(structuresData.strandNum, temStr.strandNumber);
+                            strand.rebar.SetUserProperty(structuresData.strandNum, strand.strandNumber);
                             break;
                         default:
                             break;
@@ -511,64 +511,64 @@ internal partial class BeamSolidAnalyzer
                 //uda groupNum
                 if (structuresData.groupNum != string.Empty)
                 {
-                    temStr.rebar.SetUserProperty(structuresData.groupNum, temStr.groupNumber);
+                    strand.rebar.SetUserProperty(structuresData.groupNum, strand.groupNumber);
                 }
                 //uda coordinX
                 if (structuresData.coordinX != string.Empty)
                 {
-                    temStr.rebar.SetUserProperty(structuresData.coordinX, temStr.coordX);
+                    strand.rebar.SetUserProperty(structuresData.coordinX, strand.coordX);
                 }
                 //uda coordinY
                 if (structuresData.coordinY != string.Empty)
                 {
-                    temStr.rebar.SetUserProperty(structuresData.coordinY, temStr.coordY);
+                    strand.rebar.SetUserProperty(structuresData.coordinY, strand.coordY);
                 }
                 //uda debondLenStar
                 if (structuresData.debondLenStart != string.Empty)
                 {
-                    temStr.rebar.SetUserProperty(structuresData.debondLenStart, temStr.debondLenStart);
+                    strand.rebar.SetUserProperty(structuresData.debondLenStart, strand.debondLenStart);
                 }
                 //uda debondLenEnd
                 if (structuresData.debondLenEnd != string.Empty)
                 {
-                    temStr.rebar.SetUserProperty(structuresData.debondLenEnd, temStr.debondLenEnd);
+                    strand.rebar.SetUserProperty(structuresData.debondLenEnd, strand.debondLenEnd);
                 }
 
                 //find mass center
-                if (temStr.coordX != valInt && temStr.coordY != valInt && temStr.pull != valInt)
+                if (strand.coordX != undefined && strand.coordY != undefined && strand.pull != undefined)
                 {
-                    coordXSum += (temStr.coordX * temStr.pull);
-                    coordYSum += (temStr.coordY * temStr.pull);
-                    pullSum += temStr.pull;
+                    coordXSum += (strand.coordX * strand.pull);
+                    coordYSum += (strand.coordY * strand.pull);
+                    pullSum += strand.pull;
                 }
 
                 //uda on subCylinders (tubes)
 
                 //uda debStart
-                if (temStr.tube1 != null)
+                if (strand.tube1 != null)
                 {
                     if (structuresData.debondLenStartP != string.Empty)
                     {
-                        temStr.tube1.SetUserProperty(structuresData.debondLenStartP, temStr.debondLenStart);
+                        strand.tube1.SetUserProperty(structuresData.debondLenStartP, strand.debondLenStart);
                     }
                     //uda debEnd
                     if (structuresData.debondLenEndP != string.Empty)
                     {
-                        temStr.tube1.SetUserProperty(structuresData.debondLenEndP, temStr.debondLenEnd);
+                        strand.tube1.SetUserProperty(structuresData.debondLenEndP, strand.debondLenEnd);
                     }
                 }
 
                 //uda debStart
-                if (temStr.tube2 != null)
+                if (strand.tube2 != null)
                 {
                     if (structuresData.debondLenStartP != string.Empty)
                     {
-                        temStr.tube2.SetUserProperty(structuresData.debondLenStartP, temStr.debondLenStart);
+                        strand.tube2.SetUserProperty(structuresData.debondLenStartP, strand.debondLenStart);
                     }
                     //uda debEnd
                     if (structuresData.debondLenEndP != string.Empty)
                     {
-                        temStr.tube2.SetUserProperty(structuresData.debondLenEndP, temStr.debondLenEnd);
+                        strand.tube2.SetUserProperty(structuresData.debondLenEndP, strand.debondLenEnd);
                     }
                 }
             }//end of "for (int i = 0; i < strandData.Count; i++)"
@@ -606,12 +606,12 @@ internal partial class BeamSolidAnalyzer
     /// <summary>
     /// Compares z, y coordinat of strands.
     /// </summary>
-    /// <param name="y">
+    /// <param name="first">
     ///     Values: StructForSort.
     ///     Range:  No limitation.
     ///     Step:   Not applicable.
     /// </param>
-    /// <param name="z">
+    /// <param name="second">
     ///     Values: StructForSort.
     ///     Range:  No limitation.
     ///     Step:   Not applicable.
@@ -621,23 +621,23 @@ internal partial class BeamSolidAnalyzer
     ///     Range:  Not applicable.
     ///     Step:   Not applicable.
     /// </returns>
-    private int CompareStrandsByPosition(constants.dataForUDAStruct y, constants.dataForUDAStruct z)
+    private int CompareStrandsByPosition(constants.dataForUDAStruct first, constants.dataForUDAStruct second)
     {
         int res = 0;
 
-        if (y.coordY < z.coordY)
+        if (first.coordY < second.coordY)
             res = -1;
-        else if (y.coordY > z.coordY)
+        else if (first.coordY > second.coordY)
             res = 1;
         else
         {
-            if (y.coordX < z.coordX)
+            if (first.coordX < second.coordX)
                 res = -1;
-            else if (y.coordX > z.coordX)
+            else if (first.coordX > second.coordX)
                 res = 1;
         }
         return res;
-    }//end of "private int CompareStrandsByPosition(dataForUDAStruct y, dataForUDAStruct z)"
+    }//end of "private int CompareStrandsByPosition(dataForUDAStruct first, dataForUDAStruct second)"
 
     /// <summary>
     /// Set strand number in correct order.
@@ -665,9 +665,7 @@ internal partial class BeamSolidAnalyzer
     private void DeduplicateAndSort(ref List<double> diameter)
     {
         List<double> tempCol = new List<double>();
-        int countInt = diameter.Count;
-        int start = 0;
-        if (countInt > start)
+        if (diameter.Count > 0)
         {
             tempCol.Add(diameter[0]);
             for (int i = 1; i < diameter.Count; i++)
@@ -892,7 +890,7 @@ internal partial class BeamSolidAnalyzer
         Point Point2 = new Point(0, 1000, 0);
         Point Point3 = new Point(0, 0, 1000);
 
-        Intersect.PlaneSolidIntersect test = new Intersect.PlaneSolidIntersect(model);
+        Intersect.PlaneSolidIntersect intersector = new Intersect.PlaneSolidIntersect(model);
 
         List<Point> Borders = GetUniqueVertices(Ref);
         if (Borders.Count > 20)
@@ -905,7 +903,7 @@ internal partial class BeamSolidAnalyzer
                 Point1 = Borders[number];
                 Point2.X = Point1.X;
                 Point3.X = Point1.X;
-                res = test.PlaneIntersectPolygonsWithHoles(Ref, Point1, Point2, Point3, Solid.SolidCreationTypeEnum.NORMAL);
+                res = intersector.PlaneIntersectPolygonsWithHoles(Ref, Point1, Point2, Point3, Solid.SolidCreationTypeEnum.NORMAL);
                 if (res.Count > 0)
                 {
                     Tekla.Structures.Model.Polygon middle_result = RoundToPolygon((res[0] as ArrayList)[0] as ArrayList);
