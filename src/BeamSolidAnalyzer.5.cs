@@ -243,7 +243,7 @@ internal partial class BeamSolidAnalyzer
 
         if (structuresData.createLinesOnStrandlocations == 0 || structuresData.createLinesOnStrandlocations > 2) { return; }
 
-        CalculateStrandPoints();
+        DrawStrandRowLines();
 
         if (structuresData.showTemporaryPoints == 1) { return; } // do not show points
 
@@ -257,9 +257,9 @@ internal partial class BeamSolidAnalyzer
         {
             if (structuresData.columnLocation == 2 || structuresData.columnLocation == 1)
             {
-                for (int nr1 = 1; nr1 < gridSpacingsY.Count; nr1++)
+                for (int row = 1; row < gridSpacingsY.Count; row++)
                 {
-                    fLocY = fLocY + gridSpacingsY[nr1];
+                    fLocY = fLocY + gridSpacingsY[row];
                     segm = null;
                     segm = FindStrandSegmentAt(fLocZ, fLocY, true);
                     if (HasLength(segm))
@@ -279,19 +279,19 @@ internal partial class BeamSolidAnalyzer
 
             fLocZ = origin.Z;
             fLocY = origin.Y;
-            for (int nr1 = 1; nr1 < gridSpacingsY.Count; nr1++)
+            for (int row = 1; row < gridSpacingsY.Count; row++)
             {
                 fLocZ = origin.Z;
-                fLocY = fLocY + gridSpacingsY[nr1];
+                fLocY = fLocY + gridSpacingsY[row];
                 List<double> xvalues = null;
                 if (rowData.Count != 0)
-                    xvalues = (List<double>)rowData[nr1 - 1];
+                    xvalues = (List<double>)rowData[row - 1];
                 else
                     xvalues = defaultSpacings;
 
-                for (int nr2 = 1; nr2 < xvalues.Count; nr2++)
+                for (int col = 1; col < xvalues.Count; col++)
                 {
-                    fLocZ = fLocZ + xvalues[nr2];
+                    fLocZ = fLocZ + xvalues[col];
                     segm = null;
                     segm = FindStrandSegmentAt(fLocZ, fLocY, true);
                     if (HasLength(segm))
@@ -315,20 +315,20 @@ internal partial class BeamSolidAnalyzer
         // top only
         if (layoutMode == 1 || layoutMode == 3)
         {
-            for (int nr1 = 1; nr1 < gridSpacingsY.Count; nr1++)
+            for (int row = 1; row < gridSpacingsY.Count; row++)
             {
                 fLocZ = origin.Z;
-                fLocY = fLocY + gridSpacingsY[nr1];
+                fLocY = fLocY + gridSpacingsY[row];
 
                 List<double> xvalues = null;
                 if (rowData.Count != 0)
-                    xvalues = (List<double>)rowData[nr1 - 1];
+                    xvalues = (List<double>)rowData[row - 1];
                 else
                     xvalues = defaultSpacings;
 
-                for (int nr2 = 1; nr2 < xvalues.Count; nr2++)
+                for (int col = 1; col < xvalues.Count; col++)
                 {
-                    fLocZ = fLocZ - xvalues[nr2];
+                    fLocZ = fLocZ - xvalues[col];
                     segm = null;
                     segm = FindStrandSegmentAt(fLocZ, fLocY, true);
                     if (HasLength(segm))
@@ -353,7 +353,7 @@ internal partial class BeamSolidAnalyzer
     /// <summary>
     /// Draw a line for each strand row, its length taken from the accumulated spacings of the row
     /// </summary>
-    private void CalculateStrandPoints()
+    private void DrawStrandRowLines()
     {
         double fAccLocZ = 0;
         double fAccLocY = 0;
@@ -365,20 +365,20 @@ internal partial class BeamSolidAnalyzer
 
         // X
         fAccLocZ = 0;
-        for (int nr2 = 0; nr2 < defaultSpacings.Count; nr2++)
+        for (int col = 0; col < defaultSpacings.Count; col++)
         {
-            fAccLocZ = fAccLocZ + defaultSpacings[nr2];
+            fAccLocZ = fAccLocZ + defaultSpacings[col];
         }
         rowLengths.Add(fAccLocZ);
 
         // rows
-        for (int nr1 = 0; nr1 < rowData.Count; nr1++)
+        for (int row = 0; row < rowData.Count; row++)
         {
             double fRowLocZ = 0;
-            List<double> substrings = (List<double>)rowData[nr1];
-            for (int nr2 = 0; nr2 < substrings.Count; nr2++)
+            List<double> rowSpacings = (List<double>)rowData[row];
+            for (int col = 0; col < rowSpacings.Count; col++)
             {
-                fRowLocZ = fRowLocZ + substrings[nr2];
+                fRowLocZ = fRowLocZ + rowSpacings[col];
             }
             rowLengths.Add(fRowLocZ);
         }
@@ -387,19 +387,19 @@ internal partial class BeamSolidAnalyzer
         if (layoutMode == 2 || layoutMode == 3)
         {
             fAccLocY = origin.Y;
-            for (int nr1 = 0; nr1 < gridSpacingsY.Count; nr1++)
+            for (int row = 0; row < gridSpacingsY.Count; row++)
             {
-                fAccLocY = fAccLocY + gridSpacingsY[nr1];
+                fAccLocY = fAccLocY + gridSpacingsY[row];
                 Point p1 = new Point(origin.X, fAccLocY, origin.Z);
                 Point p2 = null;
-                if (nr1 < rowLengths.Count)
-                    p2 = new Point(origin.X, fAccLocY, origin.Z + rowLengths[nr1]);
+                if (row < rowLengths.Count)
+                    p2 = new Point(origin.X, fAccLocY, origin.Z + rowLengths[row]);
                 else
                     p2 = new Point(origin.X, fAccLocY, origin.Z + fAccLocZ);
 
                 if (structuresData.createLinesOnStrandlocations == 1)
                 {
-                    if (nr1 == 0)
+                    if (row == 0)
                     {
                         p1.Z -= 200;
                         p2.Z += 200;
@@ -415,7 +415,7 @@ internal partial class BeamSolidAnalyzer
                     {
                         double low = Math.Max(minPoint.Z, segm.Point1.Z);
                         double high = Math.Min(maxPoint.Z, segm.Point2.Z);
-                        if (nr1 == 0)
+                        if (row == 0)
                         {
                             low -= 200;
                             high += 200;
@@ -432,19 +432,19 @@ internal partial class BeamSolidAnalyzer
         if (layoutMode == 1 || layoutMode == 3)
         {
             fAccLocY = origin.Y;
-            for (int nr1 = 0; nr1 < gridSpacingsY.Count; nr1++)
+            for (int row = 0; row < gridSpacingsY.Count; row++)
             {
-                fAccLocY = fAccLocY + gridSpacingsY[nr1];
+                fAccLocY = fAccLocY + gridSpacingsY[row];
                 Point p1 = new Point(origin.X, fAccLocY, origin.Z);
                 Point p2 = null;
-                if (nr1 < rowLengths.Count)
-                    p2 = new Point(origin.X, fAccLocY, origin.Z - rowLengths[nr1]);
+                if (row < rowLengths.Count)
+                    p2 = new Point(origin.X, fAccLocY, origin.Z - rowLengths[row]);
                 else
                     p2 = new Point(origin.X, fAccLocY, origin.Z - fAccLocZ);
 
                 if (structuresData.createLinesOnStrandlocations == 1)
                 {
-                    if (nr1 == 0)
+                    if (row == 0)
                     {
                         p1.Z += 200;
                         p2.Z -= 200;
@@ -460,7 +460,7 @@ internal partial class BeamSolidAnalyzer
                     {
                         double low = Math.Max(minPoint.Z, segm.Point2.Z);
                         double high = Math.Min(maxPoint.Z, segm.Point1.Z);
-                        if (nr1 == 0)
+                        if (row == 0)
                         {
                             low -= 200;
                             high += 200;
@@ -553,13 +553,13 @@ internal partial class BeamSolidAnalyzer
     /// <summary>
     /// Find the nearest face of the beam solid that the line hits and return its outline
     /// </summary>
-    /// <param name="LineSegment"></param>
+    /// <param name="segment"></param>
     /// <returns></returns>
-    private Polygon FindIntersectedFacePolygon(LineSegment LineSegment)
+    private Polygon FindIntersectedFacePolygon(LineSegment segment)
     {
         Polygon tempPolygon = null;
 
-        if (LineSegment == (Tekla.Structures.Geometry3d.LineSegment)null)
+        if (segment == null)
         {
             return null;
         }
@@ -569,8 +569,8 @@ internal partial class BeamSolidAnalyzer
             return null;
         }
 
-        Line line1 = new Line(LineSegment);
-        Point p = LineSegment.Point1;
+        Line line1 = new Line(segment);
+        Point p = segment.Point1;
 
         FaceEnumerator faceEnum = beamSolid.GetFaceEnumerator();
         double defaultDist = 0;
@@ -617,11 +617,11 @@ internal partial class BeamSolidAnalyzer
                         if (ptmp0 != (Point)null && ptmp1 != (Point)null && ptmp2 != (Point)null)
                         {
                             GeometricPlane gp = new GeometricPlane(ptmp1, new Vector(ptmp0.X - ptmp1.X, ptmp0.Y - ptmp1.Y, ptmp0.Z - ptmp1.Z), new Vector(ptmp2.X - ptmp1.X, ptmp2.Y - ptmp1.Y, ptmp2.Z - ptmp1.Z));
-                            Point tempply = null;
-                            tempply = Intersection.LineToPlane(line1, gp);
-                            if (tempply != (Point)null)
+                            Point hitPoint = null;
+                            hitPoint = Intersection.LineToPlane(line1, gp);
+                            if (hitPoint != (Point)null)
                             {
-                                double size = Distance.PointToPoint(tempply, p);
+                                double size = Distance.PointToPoint(hitPoint, p);
 
                                 vertexEnum.Reset();
                                 Polygon polygon = new Polygon();
