@@ -262,7 +262,7 @@ partial class BeamSolidAnalyzer
         } //if 
     } //function
 
-    private void PlaceStrands()
+    private void PlaceMatrixStrands()
     {
         this.AddStrandRows();
         this.ReadPatterns();
@@ -277,7 +277,7 @@ partial class BeamSolidAnalyzer
                     int groupNr = this.strandMatrix[i, j];
                     if (groupNr != cs_net_lib.Constants.DEF)
                     {
-                        this.PlaceStrand(groupNr, i + 1, j + 1, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i + 1, j + 1, this.matrixDirections[i], this.matrixRowNumbers[i]);
                     } //if //
                 } //for - columns 
             } //for - rows
@@ -294,7 +294,7 @@ partial class BeamSolidAnalyzer
                     int groupNr = this.strandMatrix[i, j];
                     if (groupNr != cs_net_lib.Constants.DEF)
                     {
-                        this.PlaceStrand(groupNr, i + 1, constants.matrix_columns - j, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i + 1, constants.matrix_columns - j, this.matrixDirections[i], this.matrixRowNumbers[i]);
                     } //if // 
                 } //for - columns
             } //for - rows
@@ -315,7 +315,7 @@ partial class BeamSolidAnalyzer
                     {
                         if (j != middle_of_array || structuresData.columnLocation != 3)
                         {
-                            this.PlaceStrand(groupNr, i + 1, j - middle_of_array, this.matrixDirections[i], this.columnCounts[i]);
+                            this.PlaceStrand(groupNr, i + 1, j - middle_of_array, this.matrixDirections[i], this.matrixRowNumbers[i]);
                         } //if // 
                     } //if // 
                 } //for - columns
@@ -338,7 +338,7 @@ partial class BeamSolidAnalyzer
                         if (j < (constants.matrix_columns / 2)) { i_column = -1 * ((constants.matrix_columns / 2) - j); } //if 
                         else { i_column = j - (constants.matrix_columns / 2); } //else
 
-                        this.PlaceStrand(groupNr, i_row, i_column, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i_row, i_column, this.matrixDirections[i], this.matrixRowNumbers[i]);
                     } //if // 
                 } //for - columns
 
@@ -347,7 +347,7 @@ partial class BeamSolidAnalyzer
                     int groupNr = this.strandMatrix[i, 10];
                     if (groupNr != cs_net_lib.Constants.DEF)
                     {
-                        this.PlaceStrand(groupNr, i + 1, 0, this.matrixDirections[i], this.columnCounts[i]);
+                        this.PlaceStrand(groupNr, i + 1, 0, this.matrixDirections[i], this.matrixRowNumbers[i]);
                     } //if  
                 } //if 
             } //for - rows

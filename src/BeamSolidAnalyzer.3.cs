@@ -136,26 +136,26 @@ internal partial class BeamSolidAnalyzer
         matrixDirections[17] = structuresData.matrixDirrection_03;
         matrixDirections[18] = structuresData.matrixDirrection_02;
         matrixDirections[19] = structuresData.matrixDirrection_01;
-        columnCounts[0] = structuresData.matrixNumber_20;
-        columnCounts[1] = structuresData.matrixNumber_19;
-        columnCounts[2] = structuresData.matrixNumber_18;
-        columnCounts[3] = structuresData.matrixNumber_17;
-        columnCounts[4] = structuresData.matrixNumber_16;
-        columnCounts[5] = structuresData.matrixNumber_15;
-        columnCounts[6] = structuresData.matrixNumber_14;
-        columnCounts[7] = structuresData.matrixNumber_13;
-        columnCounts[8] = structuresData.matrixNumber_12;
-        columnCounts[9] = structuresData.matrixNumber_11;
-        columnCounts[10] = structuresData.matrixNumber_10;
-        columnCounts[11] = structuresData.matrixNumber_09;
-        columnCounts[12] = structuresData.matrixNumber_08;
-        columnCounts[13] = structuresData.matrixNumber_07;
-        columnCounts[14] = structuresData.matrixNumber_06;
-        columnCounts[15] = structuresData.matrixNumber_05;
-        columnCounts[16] = structuresData.matrixNumber_04;
-        columnCounts[17] = structuresData.matrixNumber_03;
-        columnCounts[18] = structuresData.matrixNumber_02;
-        columnCounts[19] = structuresData.matrixNumber_01;
+        matrixRowNumbers[0] = structuresData.matrixNumber_20;
+        matrixRowNumbers[1] = structuresData.matrixNumber_19;
+        matrixRowNumbers[2] = structuresData.matrixNumber_18;
+        matrixRowNumbers[3] = structuresData.matrixNumber_17;
+        matrixRowNumbers[4] = structuresData.matrixNumber_16;
+        matrixRowNumbers[5] = structuresData.matrixNumber_15;
+        matrixRowNumbers[6] = structuresData.matrixNumber_14;
+        matrixRowNumbers[7] = structuresData.matrixNumber_13;
+        matrixRowNumbers[8] = structuresData.matrixNumber_12;
+        matrixRowNumbers[9] = structuresData.matrixNumber_11;
+        matrixRowNumbers[10] = structuresData.matrixNumber_10;
+        matrixRowNumbers[11] = structuresData.matrixNumber_09;
+        matrixRowNumbers[12] = structuresData.matrixNumber_08;
+        matrixRowNumbers[13] = structuresData.matrixNumber_07;
+        matrixRowNumbers[14] = structuresData.matrixNumber_06;
+        matrixRowNumbers[15] = structuresData.matrixNumber_05;
+        matrixRowNumbers[16] = structuresData.matrixNumber_04;
+        matrixRowNumbers[17] = structuresData.matrixNumber_03;
+        matrixRowNumbers[18] = structuresData.matrixNumber_02;
+        matrixRowNumbers[19] = structuresData.matrixNumber_01;
         if (structuresData.spacingX == 0)
         {
             gridSpacingXStrings.Add(structuresData.gridSpacingXPras20);
@@ -252,28 +252,28 @@ internal partial class BeamSolidAnalyzer
                 gridSpacingXStrings.Add(spacing);
             }
         }
-        commentValues.Add(structuresData.coordYPras20);
-        commentValues.Add(structuresData.coordYPras19);
-        commentValues.Add(structuresData.coordYPras18);
-        commentValues.Add(structuresData.coordYPras17);
-        commentValues.Add(structuresData.coordYPras16);
-        commentValues.Add(structuresData.coordYPras15);
-        commentValues.Add(structuresData.coordYPras14);
-        commentValues.Add(structuresData.coordYPras13);
-        commentValues.Add(structuresData.coordYPras12);
-        commentValues.Add(structuresData.coordYPras11);
-        commentValues.Add(structuresData.coordYPras10);
-        commentValues.Add(structuresData.coordYPras09);
-        commentValues.Add(structuresData.coordYPras08);
-        commentValues.Add(structuresData.coordYPras07);
-        commentValues.Add(structuresData.coordYPras06);
-        commentValues.Add(structuresData.coordYPras05);
-        commentValues.Add(structuresData.coordYPras04);
-        commentValues.Add(structuresData.coordYPras03);
-        commentValues.Add(structuresData.coordYPras02);
-        commentValues.Add(structuresData.coordYPras01);
+        coordYStrings.Add(structuresData.coordYPras20);
+        coordYStrings.Add(structuresData.coordYPras19);
+        coordYStrings.Add(structuresData.coordYPras18);
+        coordYStrings.Add(structuresData.coordYPras17);
+        coordYStrings.Add(structuresData.coordYPras16);
+        coordYStrings.Add(structuresData.coordYPras15);
+        coordYStrings.Add(structuresData.coordYPras14);
+        coordYStrings.Add(structuresData.coordYPras13);
+        coordYStrings.Add(structuresData.coordYPras12);
+        coordYStrings.Add(structuresData.coordYPras11);
+        coordYStrings.Add(structuresData.coordYPras10);
+        coordYStrings.Add(structuresData.coordYPras09);
+        coordYStrings.Add(structuresData.coordYPras08);
+        coordYStrings.Add(structuresData.coordYPras07);
+        coordYStrings.Add(structuresData.coordYPras06);
+        coordYStrings.Add(structuresData.coordYPras05);
+        coordYStrings.Add(structuresData.coordYPras04);
+        coordYStrings.Add(structuresData.coordYPras03);
+        coordYStrings.Add(structuresData.coordYPras02);
+        coordYStrings.Add(structuresData.coordYPras01);
     }
-    public void PlaceStrands2()
+    public void ApplyRowSets()
     {
         double coord = 0;
         int rowNumberL = 0;
@@ -433,7 +433,7 @@ internal partial class BeamSolidAnalyzer
                     rowY = rowY - gridSpacingsY[i];
                 }
                 if (structuresData.strandExtIndex1 == 1 || structuresData.strandExtIndex1 == 3 || structuresData.strandExtIndex2 == 1 || structuresData.strandExtIndex2 == 3)
-                    ComputeCableSegments();
+                    FindLongestStrandLine();
             }
             for (int i = 0; i < strandPatterns.Count; i++)
             {
@@ -447,61 +447,61 @@ internal partial class BeamSolidAnalyzer
             List<int> rowNumbersAll = new List<int>();
             bool verifiRow = false;
             // Patern change when is necesary
-            for (int i = 0; i < columnCounts.Length; i++)
+            for (int i = 0; i < matrixRowNumbers.Length; i++)
             {
                 verifiRow = false;
-                if (columnCounts[i] != Cs.DEF)
+                if (matrixRowNumbers[i] != Cs.DEF)
                 {
-                    if (columnCounts[i] <= lastStrandRow && columnCounts[i] > 0)
+                    if (matrixRowNumbers[i] <= lastStrandRow && matrixRowNumbers[i] > 0)
                     {
                         if (matrixDirections[i] == 0)
                         {
                             // Trasvers-bySet
                             if (gridSpacingXStrings[i] != "")
                             {
-                                rowData[columnCounts[i] - 1] = columnData[i];
+                                rowData[matrixRowNumbers[i] - 1] = savedRowData[i];
                                 // Clear if is necesary - for corect print
-                                if (!rowNumbersAll.Contains(i) && i != (columnCounts[i] - 1) && rowData.Count > 0)
+                                if (!rowNumbersAll.Contains(i) && i != (matrixRowNumbers[i] - 1) && rowData.Count > 0)
                                     rowData[i] = defaultSpacings;
-                                rowNumbersAll.Add(columnCounts[i] - 1);
+                                rowNumbersAll.Add(matrixRowNumbers[i] - 1);
                                 verifiRow = true;
                             }
                             // Heights-bySet
-                            if (commentValues[i] != "")
+                            if (coordYStrings[i] != "")
                             {
-                                offsetLists[columnCounts[i] - 1] = storedItems[i];
+                                offsetLists[matrixRowNumbers[i] - 1] = savedOffsetLists[i];
                                 if (verifiRow || !rowNumbersAll.Contains(i))
                                 {
-                                    if (i != (columnCounts[i] - 1) && offsetLists.Count > 0)
+                                    if (i != (matrixRowNumbers[i] - 1) && offsetLists.Count > 0)
                                         offsetLists[i] = new List<double>();
                                 }
-                                rowNumbersAll.Add(columnCounts[i] - 1);
+                                rowNumbersAll.Add(matrixRowNumbers[i] - 1);
                             }
                         }
-                        else if ((lastStrandRow - columnCounts[i]) >= 0)
+                        else if ((lastStrandRow - matrixRowNumbers[i]) >= 0)
                         {
                             // Trasvers-byCoutnUp
                             if (gridSpacingXStrings[i] != "")
                             {
-                                rowData[lastStrandRow - columnCounts[i]] = columnData[i];
+                                rowData[lastStrandRow - matrixRowNumbers[i]] = savedRowData[i];
                                 // Clear if is necesary - for corect print
-                                if (!rowNumbersAll.Contains(i) && i != (lastStrandRow - columnCounts[i]) && rowData.Count > 0)
+                                if (!rowNumbersAll.Contains(i) && i != (lastStrandRow - matrixRowNumbers[i]) && rowData.Count > 0)
                                     rowData[i] = defaultSpacings;
-                                rowNumbersAll.Add(lastStrandRow - columnCounts[i]);
+                                rowNumbersAll.Add(lastStrandRow - matrixRowNumbers[i]);
                                 verifiRow = true;
                             }
                             //Heights byCoutUp
-                            if (commentValues[i] != "")
+                            if (coordYStrings[i] != "")
                             {
-                                offsetLists[lastStrandRow - columnCounts[i]] = storedItems[i];
+                                offsetLists[lastStrandRow - matrixRowNumbers[i]] = savedOffsetLists[i];
                                 if (verifiRow || !rowNumbersAll.Contains(i))
                                 {
-                                    if (i != (lastStrandRow - columnCounts[i]) && offsetLists.Count > 0)
+                                    if (i != (lastStrandRow - matrixRowNumbers[i]) && offsetLists.Count > 0)
                                         offsetLists[i] = new List<double>();
                                 }
-                                if (!rowNumbersDesign.Contains(lastStrandRow - columnCounts[i]))
-                                    rowNumbersDesign.Add(lastStrandRow - columnCounts[i]);
-                                rowNumbersAll.Add(lastStrandRow - columnCounts[i]);
+                                if (!rowNumbersDesign.Contains(lastStrandRow - matrixRowNumbers[i]))
+                                    rowNumbersDesign.Add(lastStrandRow - matrixRowNumbers[i]);
+                                rowNumbersAll.Add(lastStrandRow - matrixRowNumbers[i]);
                             }
                         }
                     }
@@ -521,19 +521,19 @@ internal partial class BeamSolidAnalyzer
                     {
                         // Trasvers
                         if (gridSpacingXStrings[i] != "" && rowData.Count > 0)
-                            rowData[i] = columnData[i];
+                            rowData[i] = savedRowData[i];
                         // Heights
-                        if (commentValues[i] != "" && offsetLists.Count > 0)
-                            offsetLists[i] = storedItems[i];
+                        if (coordYStrings[i] != "" && offsetLists.Count > 0)
+                            offsetLists[i] = savedOffsetLists[i];
                     }
                     else
                     {
                         // byCoutUp
-                        int targetRow = lastStrandRow - (columnCounts.Length - i);
+                        int targetRow = lastStrandRow - (matrixRowNumbers.Length - i);
                         if (targetRow >= 0)
                         {
-                            rowData[targetRow] = columnData[i];
-                            offsetLists[targetRow] = storedItems[i];
+                            rowData[targetRow] = savedRowData[i];
+                            offsetLists[targetRow] = savedOffsetLists[i];
                             // Clear if is necesary - for corect print
                             if (!rowNumbersAll.Contains(i) && rowData.Count > 0)
                                 rowData[i] = defaultSpacings;
@@ -547,7 +547,7 @@ internal partial class BeamSolidAnalyzer
                             if (!rowNumbersAll.Contains(i) && gridSpacingXStrings[i] != "" && rowData.Count > 0)
                                 rowData[i] = defaultSpacings;
                             // Clear heights
-                            if (!rowNumbersAll.Contains(i) && commentValues[i] != "" && offsetLists.Count > 0)
+                            if (!rowNumbersAll.Contains(i) && coordYStrings[i] != "" && offsetLists.Count > 0)
                                 offsetLists[i] = new List<double>();
                         }
                         if (targetRow >= 0 && !rowNumbersDesign.Contains(targetRow) && ((List<double>)offsetLists[targetRow]).Count != 0)
@@ -559,7 +559,7 @@ internal partial class BeamSolidAnalyzer
         else
         {
             if (structuresData.strandExtIndex1 == 1 || structuresData.strandExtIndex1 == 3 || structuresData.strandExtIndex2 == 1 || structuresData.strandExtIndex2 == 3)
-                ComputeCableSegments();
+                FindLongestStrandLine();
         }
         // Grid trasforms
         List<double> list = new List<double>(gridSpacingsY);
@@ -597,7 +597,7 @@ internal partial class BeamSolidAnalyzer
             List <double> sp = new List<double>();
             for (int i = matrix_rows - 1; i >= 0; i--)
             {
-                if (columnCounts[i] != 0)
+                if (matrixRowNumbers[i] != 0)
                 {
                     string sgp = "";
                     string sgh = "";
@@ -721,8 +721,8 @@ internal partial class BeamSolidAnalyzer
                     rowData.Add(spacingsX);
                 }
             }
-            columnData = new ArrayList(rowData);
-            storedItems = new ArrayList(offsetLists);
+            savedRowData = new ArrayList(rowData);
+            savedOffsetLists = new ArrayList(offsetLists);
         }
     }
     private void ValidateInput()

@@ -60,7 +60,7 @@ internal partial class BeamSolidAnalyzer
         //Determine the starting serial number for the strand.
         startNr = structuresData.startNumber;
 
-        isInitialized = AllUdaNamesFilled();
+        udaNamesFilled = AllUdaNamesFilled();
 
         List<double> tempWidthLocList;
         List<double> columnDistances;
@@ -99,7 +99,7 @@ internal partial class BeamSolidAnalyzer
                         tempWidthLocList.Add(rowPositions[row]);
                     }
 
-                    if (cableHelper.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
+                    if (strandManager.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText))
@@ -158,7 +158,7 @@ internal partial class BeamSolidAnalyzer
                 if (structuresData.columnLocation == 1 || structuresData.columnLocation == 2)
                 {
                     LeftColumns = false;
-                    LeftColumns = cableHelper.TryGetStrand(row, 0, ref strandSize, ref strandGrade,
+                    LeftColumns = strandManager.TryGetStrand(row, 0, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText);
@@ -220,21 +220,21 @@ internal partial class BeamSolidAnalyzer
                     LeftColumns = false;
                     RightColumns = false;
 
-                    LeftColumns = cableHelper.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
+                    LeftColumns = strandManager.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText);
 
                     if (structuresData.columnLocation == 1 || structuresData.columnLocation == 3)
                     {
-                        RightColumns = cableHelper.TryGetStrand(row, topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
+                        RightColumns = strandManager.TryGetStrand(row, topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
                             ref rightStrandPull, ref rightDebondTopPosition, ref rightDebondBottomPosition,
                             ref rightDebondGroupNr, ref rightDebondGroupEndNr, ref rightStrandGroupNr,
                             ref rightExtension_left, ref rightExtension_right, ref rightUserCommentsText);
                     }
                     else if (structuresData.columnLocation == 2 || structuresData.columnLocation == 4)
                     {
-                        RightColumns = cableHelper.TryGetStrand(row, -1 * topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
+                        RightColumns = strandManager.TryGetStrand(row, -1 * topAndBottomColumnId, ref rightStrandSize, ref rightStrandGrade,
                             ref rightStrandPull, ref rightDebondTopPosition, ref rightDebondBottomPosition,
                             ref rightDebondGroupNr, ref rightDebondGroupEndNr, ref rightStrandGroupNr,
                             ref rightExtension_left, ref rightExtension_right, ref rightUserCommentsText);
@@ -342,7 +342,7 @@ internal partial class BeamSolidAnalyzer
                         tempWidthLocList.Add(rowPositions[row]);
                     }
 
-                    if (cableHelper.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
+                    if (strandManager.TryGetStrand(row, topAndBottomColumnId, ref strandSize, ref strandGrade,
                         ref strandPull, ref debondTopPosition, ref debondBottomPosition,
                         ref debondGroupNr, ref debondGroupEndNr, ref strandGroupNr,
                         ref extension_left, ref extension_right, ref userCommentsText))
@@ -656,7 +656,7 @@ internal partial class BeamSolidAnalyzer
         UDAPoint.rebar = myStrand;
 
         //Set user property
-        if (structuresData.rebarDataSource == 0 || isInitialized == true)
+        if (structuresData.rebarDataSource == 0 || udaNamesFilled == true)
         {
             if (userComment != string.Empty)
             {
@@ -931,14 +931,14 @@ internal partial class BeamSolidAnalyzer
             //Strands without debonding.
             for (int j = 0; j < columnList.Count; j++)
             {
-                cableHelper.SetStrand(pattern.rowNr, columnList[j], pattern.size, pattern.grade, pattern.pull,
+                strandManager.SetStrand(pattern.rowNr, columnList[j], pattern.size, pattern.grade, pattern.pull,
                     0.0, 0.0, 0, 0, pattern.groupNr, pattern.start_ext, pattern.end_ext, pattern.comment);
             }
 
             //Debonded strands.
             for (int j = 0; j < debondColumnList.Count; j++)
             {
-                cableHelper.SetStrand(pattern.rowNr, debondColumnList[j], pattern.size, pattern.grade, pattern.pull,
+                strandManager.SetStrand(pattern.rowNr, debondColumnList[j], pattern.size, pattern.grade, pattern.pull,
                     pattern.start, pattern.end, pattern.debondGroupNr, pattern.debondGroupEndNr,
                     pattern.groupNr, pattern.start_ext, pattern.end_ext, pattern.comment);
             }

@@ -581,7 +581,7 @@ internal partial class BeamSolidAnalyzer
             }
             resAdd.X = 0;
             //total force scaled by the Newton factor
-            OffsetDistance = pullSum / constants.multipleNewton;
+            TotalForce = pullSum / constants.multipleNewton;
 
             //uda MassCenterX
             if (structuresData.centerX != string.Empty)
@@ -597,7 +597,7 @@ internal partial class BeamSolidAnalyzer
             //uda Forces
             if (structuresData.totalForcesValue != string.Empty)
             {
-                beam.SetUserProperty(structuresData.totalForcesValue, OffsetDistance);
+                beam.SetUserProperty(structuresData.totalForcesValue, TotalForce);
             }
         }//end of "if (strandData != null && strandData.Count > 0)"
         return resAdd;
@@ -790,7 +790,7 @@ internal partial class BeamSolidAnalyzer
     /// <summary>
     /// Finds the longest strand line of the grid that lies inside the part border.
     /// </summary>
-    private void ComputeCableSegments()
+    private void FindLongestStrandLine()
     {
         double sum = 0;
         for (int indexRow = 0; indexRow < gridSpacingsY.Count; indexRow++)
@@ -876,7 +876,7 @@ internal partial class BeamSolidAnalyzer
             }//end of "for (int i = 1; i < temp.Count; i++)"
             y -= gridSpacingsY[k];
         }//end of "for (int k = gridSpacingsY.Count - 1; k >= 0; k--)"
-    }//end of "void ComputeCableSegments()"
+    }//end of "void FindLongestStrandLine()"
     /// <summary>
     /// Builds the cross-section polygon of the part by cutting its solid at the X positions of its vertices.
     /// </summary>

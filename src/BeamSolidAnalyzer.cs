@@ -8,7 +8,7 @@ using Tekla.Structures.Model;
 using cs_net_lib;
 internal partial class BeamSolidAnalyzer
 {
-	public double OffsetDistance;
+	public double TotalForce;
 
 	public Point AnchorPoint;
 
@@ -31,14 +31,14 @@ internal partial class BeamSolidAnalyzer
 	private List<double> gridSpacingsY = new List<double>();
 	private ArrayList rowData = new ArrayList();
 
-	private ArrayList columnData = new ArrayList();
+	private ArrayList savedRowData = new ArrayList();
 	private List<string> gridSpacingXStrings = new List<string>();
 
 	private ArrayList offsetLists = new ArrayList();
 
-	private ArrayList storedItems = new ArrayList();
+	private ArrayList savedOffsetLists = new ArrayList();
 
-	private List<string> commentValues = new List<string>();
+	private List<string> coordYStrings = new List<string>();
 
 	private List<constants.strandPatternStruct> inputStrandPatterns;
 
@@ -52,7 +52,7 @@ internal partial class BeamSolidAnalyzer
 
 	private List<Point> borderPoints = new List<Point>();
 
-	private StrandManager cableHelper;
+	private StrandManager strandManager;
 
 	private Polygon boundaryPolygon;
 
@@ -72,7 +72,7 @@ internal partial class BeamSolidAnalyzer
 
 	private int[] matrixDirections = new int[constants.matrix_rows];
 
-	private int[] columnCounts = new int[constants.matrix_rows];
+	private int[] matrixRowNumbers = new int[constants.matrix_rows];
 
 	private List<constants.strandPatternStruct> strandList;
 
@@ -86,7 +86,7 @@ internal partial class BeamSolidAnalyzer
 
 	private List<constants.dataForUDAStruct> strandData;
 
-	private bool isInitialized;
+	private bool udaNamesFilled;
 
 	private List<Part> parts;
 
@@ -105,7 +105,7 @@ internal partial class BeamSolidAnalyzer
 		processedNames = new ArrayList();
 		inputStrandPatterns = new List<constants.strandPatternStruct>();
 		strandPatterns = new List<constants.strandPatternStruct>();
-		cableHelper = new StrandManager();
+		strandManager = new StrandManager();
 		strandList = new List<constants.strandPatternStruct>();
 		debondTubeProfiles = new List<constants.debondTubeProfileStruct>();
 		debondUserComponents = new List<constants.debondUserComponentStruct>();
@@ -113,7 +113,7 @@ internal partial class BeamSolidAnalyzer
 		components = new List<Component>();
 		attributeNames = new List<string>();
 		strandData = new List<constants.dataForUDAStruct>();
-		isInitialized = true;
+		udaNamesFilled = true;
 		localization = new CSLocalization(ResourceStrings.LookupString(24272));
 		applyOnMode = structuresData.applyOn == 1;
 	}
@@ -192,11 +192,11 @@ internal partial class BeamSolidAnalyzer
 		}
 		else
 		{
-			PlaceStrands();
+			PlaceMatrixStrands();
 		}
 		BuildSpacingLists();
 		ComputeColumnBounds();
-		PlaceStrands2();
+		ApplyRowSets();
 		BuildStrandPatterns();
 		ClearTubesAndComponents();
 		BuildStrands();
