@@ -30,50 +30,49 @@ class StrandManager
 
     public void SetStrand(int groupNumber, int columnNr, string size, string grade, double pull, double start, double end, int debondGroupNr, int debondGroupEndNr, int groupNr, double startExt, double endExt, string comment)
     {
-        bool flag = false;
-        bool flag2 = false;
+        bool groupFound = false;
+        bool columnFound = false;
         for (int i = 0; i < this.groups.Count; i++)
         {
             StrandGroup g = this.groups[i];
             if (g.GroupNumber == groupNumber)
             {
-                flag = true;
+                groupFound = true;
                 for (int j = 0; j < g.strands.Count; j++)
                 {
-                    constants.strandPatternBaseStruct strandPatternBaseStruct = g.strands[j];
-                    if (strandPatternBaseStruct.columnNr == columnNr)
+                    constants.strandPatternBaseStruct strand = g.strands[j];
+                    if (strand.columnNr == columnNr)
                     {
-                        flag2 = true;
-                        strandPatternBaseStruct.size = size;
-                        strandPatternBaseStruct.pull = pull;
-                        strandPatternBaseStruct.grade = grade;
-                        strandPatternBaseStruct.start = start;
-                        strandPatternBaseStruct.end = end;
-                        strandPatternBaseStruct.groupNr = groupNr;
-                        strandPatternBaseStruct.start_ext = startExt;
-                        strandPatternBaseStruct.end_ext = endExt;
+                        columnFound = true;
+                        strand.size = size;
+                        strand.pull = pull;
+                        strand.grade = grade;
+                        strand.start = start;
+                        strand.end = end;
+                        strand.groupNr = groupNr;
+                        strand.start_ext = startExt;
+                        strand.end_ext = endExt;
                         if (start != 0.0 || end != 0.0)
                         {
-                            strandPatternBaseStruct.isDebonded = true;
+                            strand.isDebonded = true;
                         }
                         else
                         {
-                            strandPatternBaseStruct.isDebonded = false;
+                            strand.isDebonded = false;
                         }
-                        strandPatternBaseStruct.debondGroupNr = debondGroupNr;
-                        strandPatternBaseStruct.debondGroupEndNr = debondGroupEndNr;
-                        strandPatternBaseStruct.comment = comment;
-                        this.groups[i].strands[j] = strandPatternBaseStruct;
+                        strand.debondGroupNr = debondGroupNr;
+                        strand.debondGroupEndNr = debondGroupEndNr;
+                        strand.comment = comment;
+                        this.groups[i].strands[j] = strand;
                     }
                 }
-                if (!flag2)
+                if (!columnFound)
                 {
                     this.groups[i].AddStrand(columnNr, size, grade, pull, start, end, debondGroupNr, debondGroupEndNr, groupNr, startExt, endExt, comment);
                 }
             }
         }
-        bool flag3 = flag;
-        if (!flag3)
+        if (!groupFound)
         {
             StrandGroup g = new StrandGroup();
             g.GroupNumber = groupNumber;
