@@ -28,7 +28,7 @@ namespace cs_net_lib
 {
     public partial class CreatePluginOnSelected : System.Windows.Forms.UserControl
     {
-        private const string fileExtansion = ".SOBJGRP";
+        private const string fileExtension = ".SOBJGRP";
         private const string defaultFilter = "standard";
         private const string tempFileName = "CS_temp";
         public enum ModelObjectTypes
@@ -42,7 +42,7 @@ namespace cs_net_lib
             PartComponentAssebly
         }
 
-        private CSLocalization cL;
+        private CSLocalization localization;
         private string mFilterName;
         private string mPluginName;
         private ModelObjectTypes attachedType;
@@ -181,7 +181,7 @@ namespace cs_net_lib
         {
             InitializeComponent();
             UsedOn = ModelObjectTypes.ModelObjets;
-            cL = new CSLocalization(string.Empty);
+            localization = new CSLocalization(string.Empty);
             mFilterName = defaultFilter;
             defFiltersDirectories = new List<string>();
             showFilter = true;
@@ -200,7 +200,7 @@ namespace cs_net_lib
 
         private void CreatePluginOnSelected_Load(object sender, EventArgs e)
         {
-            cL.Localize(this);
+            localization.Localize(this);
             initializeData(true);
         }
 
@@ -225,11 +225,11 @@ namespace cs_net_lib
 
                     pbPlugin.Maximum = doSelected.Count;
                     pbPlugin.Visible = showProgress;
-                    int moPogressVal = 0;
+                    int progress = 0;
 
                     foreach (Tekla.Structures.Drawing.ModelObject mo in doSelected)
                     {
-                        pbPlugin.Value = ++moPogressVal;
+                        pbPlugin.Value = ++progress;
                         pbPlugin.Update();
 
                         if (mo != null)
@@ -259,11 +259,11 @@ namespace cs_net_lib
 
                     pbPlugin.Maximum = mos.Count;
                     pbPlugin.Visible = showProgress;
-                    int moPogressVal = 0;
+                    int progress = 0;
 
                     foreach (ModelObject mo in mos)
                     {
-                        pbPlugin.Value = ++moPogressVal;
+                        pbPlugin.Value = ++progress;
                         pbPlugin.Update();
 
                         if (mo != null)
@@ -289,8 +289,7 @@ namespace cs_net_lib
                     }
                 }
                 pbPlugin.Visible = false;
-                string mess = cL.GetText("CreatePluginOnSelected_done");
-                lblStatus.Text = mess.Replace("{num}", numberCreated.ToString());
+                lblStatus.Text = localization.GetText("CreatePluginOnSelected_done").Replace("{num}", numberCreated.ToString());
                 lblStatus.Visible = showProgress;
                 model.CommitChanges();
                 RemoveTempFile(ResourceStrings.LookupString(63050) + this.ParentForm.GetType().Name + ".PluginData.SOBJGRP", tempFileName);
@@ -312,14 +311,14 @@ namespace cs_net_lib
 
         private List<string> getFilterPaths()
         {
-            List<string> lst = new List<string>();
+            List<string> paths = new List<string>();
 
-            lst.Add(ModelFilterPath());
-            addAdvancedOptionToList(lst, "XS_PROFILE_CATALOG_DIRECTORY");
-            addAdvancedOptionToList(lst, "XS_SYSTEM");
-            addAdvancedOptionToList(lst, "XS_FIRM");
+            paths.Add(ModelFilterPath());
+            addAdvancedOptionToList(paths, "XS_PROFILE_CATALOG_DIRECTORY");
+            addAdvancedOptionToList(paths, "XS_SYSTEM");
+            addAdvancedOptionToList(paths, "XS_FIRM");
 
-            return lst;
+            return paths;
 
         }
 
@@ -345,11 +344,11 @@ namespace cs_net_lib
             {
                 try
                 {
-                    foreach (string filt in Directory.GetFiles(dir))
+                    foreach (string file in Directory.GetFiles(dir))
                     {
-                        if (Path.GetExtension(filt).ToUpper() == fileExtansion)
+                        if (Path.GetExtension(file).ToUpper() == fileExtension)
                         {
-                            filterNames.Add(Path.GetFileNameWithoutExtension(filt));
+                            filterNames.Add(Path.GetFileNameWithoutExtension(file));
                         }
                     }
                 }
@@ -359,11 +358,11 @@ namespace cs_net_lib
             }
             try
             {
-                foreach (String strVar in Directory.GetFiles(mModelPath + "\\ObjectGroupFilters"))
+                foreach (String file in Directory.GetFiles(mModelPath + "\\ObjectGroupFilters"))
                 {
-                    if (Path.GetExtension(strVar).ToUpper() == fileExtansion)
+                    if (Path.GetExtension(file).ToUpper() == fileExtension)
                     {
-                        filterNames.Add(Path.GetFileNameWithoutExtension(strVar));
+                        filterNames.Add(Path.GetFileNameWithoutExtension(file));
                     }
                 }
             }
@@ -420,7 +419,7 @@ namespace cs_net_lib
             return modelFilters;
         }
 
-        private void addAdvancedOptionToList(List<string> lst, string option)
+        private void addAdvancedOptionToList(List<string> paths, string option)
         {
             string currentValue = string.Empty;
             if (TeklaStructuresSettings.GetAdvancedOption(option, ref currentValue))
@@ -432,8 +431,8 @@ namespace cs_net_lib
                     for (int i = 0; i < dirs.Length; i++)
                     {
                         string dir = dirs[i];
-                        if (!lst.Contains(dir))
-                            lst.Add(dir);
+                        if (!paths.Contains(dir))
+                            paths.Add(dir);
                     }
                 }
             }
@@ -441,51 +440,50 @@ namespace cs_net_lib
 
         private List<ModelObject> getSelectedObjects()
         {
-            List<ModelObject> lstSlctdBeams = new List<ModelObject>();
-            ModelObjectEnumerator mE = new Tekla.Structures.Model.UI.ModelObjectSelector().GetSelectedObjects();
-            mE.SelectInstances = false;
+            List<ModelObject> selected = new List<ModelObject>();
+            ModelObjectEnumerator selection = new Tekla.Structures.Model.UI.ModelObjectSelector().GetSelectedObjects();
+            selection.SelectInstances = false;
             Dictionary<string, ModelObject> assemblies = new Dictionary<string, ModelObject>();
-            while (mE.MoveNext())
+            while (selection.MoveNext())
             {
                 switch (UsedOn)
                 {
                     case ModelObjectTypes.Assemblies:
-                        Assembly a = mE.Current as Assembly;
-                        if(a != null)
-                            lstSlctdBeams.Add(mE.Current);
+                        if (selection.Current is Assembly)
+                            selected.Add(selection.Current);
                         break;
                     case ModelObjectTypes.Beams:
-                        if (mE.Current is Beam)
-                            lstSlctdBeams.Add(mE.Current);
+                        if (selection.Current is Beam)
+                            selected.Add(selection.Current);
                         break;
                     case ModelObjectTypes.ContourPlates:
-                        if (mE.Current is ContourPlate)
-                            lstSlctdBeams.Add(mE.Current);
+                        if (selection.Current is ContourPlate)
+                            selected.Add(selection.Current);
                         break;
                     case ModelObjectTypes.ModelObjets:
-                        if (mE.Current != null)
-                            lstSlctdBeams.Add(mE.Current);
+                        if (selection.Current != null)
+                            selected.Add(selection.Current);
                         break;
                     case ModelObjectTypes.Parts:
-                        if (mE.Current is Part)
-                            lstSlctdBeams.Add(mE.Current);
+                        if (selection.Current is Part)
+                            selected.Add(selection.Current);
                         break;
                     case ModelObjectTypes.PartComponentAssebly:
-                        if (mE.Current is Part || mE.Current is Tekla.Structures.Model.Component || mE.Current is Assembly)
+                        if (selection.Current is Part || selection.Current is Tekla.Structures.Model.Component || selection.Current is Assembly)
                         {
                             Assembly assembly = null;
-                            if (mE.Current is Part)
+                            if (selection.Current is Part)
                             {
-                                assembly = (mE.Current as Part).GetAssembly();
+                                assembly = (selection.Current as Part).GetAssembly();
                                 assembly.Select();
                             }
-                            else if (mE.Current is Tekla.Structures.Model.Component)
+                            else if (selection.Current is Tekla.Structures.Model.Component)
                             {
-                                lstSlctdBeams.Add(mE.Current);
+                                selected.Add(selection.Current);
                             }
                             else
                             {
-                                assembly = mE.Current as Assembly;
+                                assembly = selection.Current as Assembly;
                                 assembly.Select();
                             }
                             if (assembly != null)
@@ -503,9 +501,9 @@ namespace cs_net_lib
 
             if (assemblies.Count > 0)
             {
-                if (lstSlctdBeams.Count > 0)
+                if (selected.Count > 0)
                 {
-                    foreach (ModelObject component in lstSlctdBeams)
+                    foreach (ModelObject component in selected)
                     {
                         ModelObjectEnumerator children = ((Tekla.Structures.Model.Component)component).GetChildren();
                         while (children.MoveNext())
@@ -530,13 +528,13 @@ namespace cs_net_lib
                         }
                     }
                 }
-                lstSlctdBeams.AddRange(assemblies.Values);
+                selected.AddRange(assemblies.Values);
             }
 
             if (showFilter)
-                removeNotMatchingFilter(lstSlctdBeams);
+                removeNotMatchingFilter(selected);
 
-            return lstSlctdBeams;
+            return selected;
         }
 
         private void initializeData(bool first)
@@ -547,18 +545,18 @@ namespace cs_net_lib
                 mModelPath = model.GetInfo().ModelPath;
                 if (first)
                 {
-                    string tmpOption = string.Empty;
-                    string tmpOption1 = string.Empty;
-                    string tmpOption2 = string.Empty;
+                    string profileCatalogOption = string.Empty;
+                    string systemOption = string.Empty;
+                    string firmOption = string.Empty;
 
-                    TeklaStructuresSettings.GetAdvancedOption("XS_PROFILE_CATALOG_DIRECTORY", ref tmpOption);
-                    TeklaStructuresSettings.GetAdvancedOption("XS_SYSTEM", ref tmpOption1);
-                    TeklaStructuresSettings.GetAdvancedOption("XS_FIRM", ref tmpOption2);
+                    TeklaStructuresSettings.GetAdvancedOption("XS_PROFILE_CATALOG_DIRECTORY", ref profileCatalogOption);
+                    TeklaStructuresSettings.GetAdvancedOption("XS_SYSTEM", ref systemOption);
+                    TeklaStructuresSettings.GetAdvancedOption("XS_FIRM", ref firmOption);
 
                     defFiltersDirectories.Clear();
-                    defFiltersDirectories.AddRange(tmpOption.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
-                    defFiltersDirectories.AddRange(tmpOption1.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
-                    defFiltersDirectories.AddRange(tmpOption2.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
+                    defFiltersDirectories.AddRange(profileCatalogOption.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
+                    defFiltersDirectories.AddRange(systemOption.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
+                    defFiltersDirectories.AddRange(firmOption.Replace("<environment_directory>", ResourceStrings.LookupString(63435)).Split(new char[] { ';' }));
                     
                     cBoxFilters.Items.Clear();
                     cBoxFilters.Items.AddRange(getFilterNames(defFiltersDirectories).ToArray());
@@ -576,7 +574,7 @@ namespace cs_net_lib
                 }
             }
         }
-        private void RemoveTempFile(String strDir, String strStartFileName)
+        private void RemoveTempFile(String fileNameEnd, String namePart)
         {
             foreach (string directory in getFilterPaths())
             {
@@ -585,11 +583,11 @@ namespace cs_net_lib
                     DirectoryInfo dir = new DirectoryInfo(directory);
                     if (dir.Exists)
                     {
-                        foreach (System.IO.FileInfo strVar in dir.GetFiles("*" + strDir))
+                        foreach (System.IO.FileInfo file in dir.GetFiles("*" + fileNameEnd))
                         {
-                            if (strVar.Name.Contains(strStartFileName))
+                            if (file.Name.Contains(namePart))
                             {
-                                strVar.Delete();
+                                file.Delete();
                                 return;
                             }
                         }
