@@ -72,8 +72,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         private TabPage generalPage, rowsPage, matrixPage, groupsPage, tubesPage, attributesPage, selectedPage;
         private Label lblVersion, lbl3P, lblLeft, lblMiddle, lblRight, firstTypeHint, sixthTypeHint, cableLabel, cableSheath;
         private ImageListComboBox sectionImageSelector, primaryTypeCombo, secondaryTypeCombo;
-        private ComboBox cbLayoutMode, bmp, cbPrestressType, cbOriGrid, profileComboBox, cbCoatingType, cbCoordinate,
-            cbCstmCoordinate, spacingMode01Combo, spacingMode02Combo, spacingMode03Combo, spacingMode04Combo,
+        private ComboBox cbLayoutMode, bmp, createLinesCombo, showTempPointsCombo, strandsDefCombo, applyOnCombo, tubeAroundDebCombo,
+            tubeAddAsCombo, spacingMode01Combo, spacingMode02Combo, spacingMode03Combo, spacingMode04Combo,
             spacingMode05Combo, spacingMode06Combo, spacingMode07Combo, spacingMode08Combo, spacingMode09Combo,
             spacingMode10Combo;
         private TextBox tbCustomFile, cableName, cableStrand, primaryValueBox, secondaryValueBox, lengthBox, diameterBox,
@@ -677,12 +677,12 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             this.sectionImageSelector.ImageListComboBoxSelectedIndexChanged += new EventHandler(this.UpdateInputState);
             this.bmp.SelectedIndexChanged += new EventHandler(this.UpdateLayoutOptions);
             this.bmp.SelectedIndexChanged += new EventHandler(this.UpdateInputState);
-            this.cbPrestressType.SelectedIndexChanged += new EventHandler(this.OnDrSelectionChanged);
-            this.profileComboBox.SelectedIndexChanged += new EventHandler(this.OnCzSelectionChanged);
-            this.cbCoatingType.SelectedIndexChanged += new EventHandler(this.OnDfSelectionChanged);
-            this.cbCoordinate.SelectedIndexChanged += new EventHandler(this.OnDlSelectionChanged);
-            this.cbCstmCoordinate.SelectedIndexChanged += new EventHandler(this.OnBqlSelectionChanged);
-            this.cbOriGrid.SelectedIndexChanged += new EventHandler(this.OnDtSelectionChanged);
+            this.createLinesCombo.SelectedIndexChanged += new EventHandler(this.OnCreateLinesChanged);
+            this.strandsDefCombo.SelectedIndexChanged += new EventHandler(this.OnStrandsDefChanged);
+            this.applyOnCombo.SelectedIndexChanged += new EventHandler(this.OnApplyOnChanged);
+            this.tubeAroundDebCombo.SelectedIndexChanged += new EventHandler(this.OnTubeAroundDebChanged);
+            this.tubeAddAsCombo.SelectedIndexChanged += new EventHandler(this.OnTubeAddAsChanged);
+            this.showTempPointsCombo.SelectedIndexChanged += new EventHandler(this.OnShowTempPointsChanged);
             this.primaryTypeCombo.ImageListComboBoxSelectedIndexChanged += new EventHandler(this.OnFirstImageChanged);
             this.secondaryTypeCombo.ImageListComboBoxSelectedIndexChanged += new EventHandler(this.OnSecondImageChanged);
             EventHandler[] rebarChanged = {

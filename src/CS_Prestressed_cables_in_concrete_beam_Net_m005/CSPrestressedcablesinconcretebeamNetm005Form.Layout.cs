@@ -130,16 +130,16 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             Put(p, Items(new ComboBox(), 2), 150, Row(5), 160, "rebarDataSource", "Integer");
             bmp = Put(p, Items(new ComboBox(), 2), 150, Row(6), 160, "strandsEqual", "Integer");
             cbLayoutMode = bmp;
-            cbPrestressType = Put(p, Items(new ComboBox(), 4), 150, Row(7), 160, "createLines", "Integer");
+            createLinesCombo = Put(p, Items(new ComboBox(), 4), 150, Row(7), 160, "createLines", "Integer");
             oriGridOption = Filter(p, new CheckBox(), 130, Row(8), "showTempPoints");
-            cbOriGrid = Put(p, Items(new ComboBox(), 2), 150, Row(8), 160, "showTempPoints", "Integer");
-            cbOriGrid.Enabled = false;
+            showTempPointsCombo = Put(p, Items(new ComboBox(), 2), 150, Row(8), 160, "showTempPoints", "Integer");
+            showTempPointsCombo.Enabled = false;
             oriGridOption.Enabled = false;
-            cbCoordinate = Put(p, Items(new ComboBox(), 3), 150, Row(9), 160, "tubeAroundDeb", "Integer");
-            cbCstmCoordinate = Put(p, Items(new ComboBox(), 4), 150, Row(10), 160, "tubeAddAs", "Integer");
-            cbCstmCoordinate.Enabled = false;
-            profileComboBox = Put(p, Items(new ComboBox(), 2), 150, Row(11), 160, "strandsDef", "Integer");
-            cbCoatingType = Put(p, Items(new ComboBox(), 2), 150, Row(12), 160, "applyOn", "Integer");
+            tubeAroundDebCombo = Put(p, Items(new ComboBox(), 3), 150, Row(9), 160, "tubeAroundDeb", "Integer");
+            tubeAddAsCombo = Put(p, Items(new ComboBox(), 4), 150, Row(10), 160, "tubeAddAs", "Integer");
+            tubeAddAsCombo.Enabled = false;
+            strandsDefCombo = Put(p, Items(new ComboBox(), 2), 150, Row(11), 160, "strandsDef", "Integer");
+            applyOnCombo = Put(p, Items(new ComboBox(), 2), 150, Row(12), 160, "applyOn", "Integer");
             Put(p, Items(new ComboBox(), 2), 150, Row(13), 160, "sameAsFront", "Integer");
             Put(p, Items(new ComboBox(), 2), 150, Row(14), 160, "spacingX", "Integer");
 

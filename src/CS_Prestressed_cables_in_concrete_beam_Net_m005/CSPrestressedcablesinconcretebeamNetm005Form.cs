@@ -649,50 +649,50 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             thirdGroupBox20_10.Enabled = enable;
         }
 
-        private void OnDrSelectionChanged(object sender, EventArgs e)
+        private void OnCreateLinesChanged(object sender, EventArgs e)
         {
-            if (cbPrestressType.SelectedIndex != 0)
+            if (createLinesCombo.SelectedIndex != 0)
             {
-                cbOriGrid.Enabled = true;
+                showTempPointsCombo.Enabled = true;
                 oriGridOption.Enabled = true;
             }
             else
             {
-                cbOriGrid.Enabled = false;
+                showTempPointsCombo.Enabled = false;
                 oriGridOption.Enabled = false;
             }
-            SetAttributeValue(cbPrestressType, cbPrestressType.SelectedIndex);
+            SetAttributeValue(createLinesCombo, createLinesCombo.SelectedIndex);
         }
 
-        private void OnCzSelectionChanged(object sender, EventArgs e)
+        private void OnStrandsDefChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(profileComboBox, profileComboBox.SelectedIndex);
+            SetAttributeValue(strandsDefCombo, strandsDefCombo.SelectedIndex);
         }
 
-        private void OnDfSelectionChanged(object sender, EventArgs e)
+        private void OnApplyOnChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(cbCoatingType, cbCoatingType.SelectedIndex);
+            SetAttributeValue(applyOnCombo, applyOnCombo.SelectedIndex);
         }
 
-        private void OnDlSelectionChanged(object sender, EventArgs e)
+        private void OnTubeAroundDebChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(cbCoordinate, cbCoordinate.SelectedIndex);
-            if (cbCoordinate.SelectedIndex == 1 || cbCoordinate.SelectedIndex == 2)
+            SetAttributeValue(tubeAroundDebCombo, tubeAroundDebCombo.SelectedIndex);
+            if (tubeAroundDebCombo.SelectedIndex == 1 || tubeAroundDebCombo.SelectedIndex == 2)
             {
-                cbCstmCoordinate.Enabled = true;
+                tubeAddAsCombo.Enabled = true;
                 return;
             }
-            cbCstmCoordinate.Enabled = false;
+            tubeAddAsCombo.Enabled = false;
         }
 
-        private void OnBqlSelectionChanged(object sender, EventArgs e)
+        private void OnTubeAddAsChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(cbCstmCoordinate, cbCstmCoordinate.SelectedIndex);
+            SetAttributeValue(tubeAddAsCombo, tubeAddAsCombo.SelectedIndex);
         }
 
-        private void OnDtSelectionChanged(object sender, EventArgs e)
+        private void OnShowTempPointsChanged(object sender, EventArgs e)
         {
-            SetAttributeValue(cbOriGrid, cbOriGrid.SelectedIndex);
+            SetAttributeValue(showTempPointsCombo, showTempPointsCombo.SelectedIndex);
         }
 
         private void OnBrowseFileClicked(object sender, EventArgs e)
