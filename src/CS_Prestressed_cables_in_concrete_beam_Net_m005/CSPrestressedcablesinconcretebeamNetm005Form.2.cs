@@ -19,7 +19,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
       string defaultText = ResourceStrings.LookupString(24220);
       string[] values;
 
-      string text = lengthBox.Text;
+      string text = matrixRow01Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -50,7 +50,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         xx.Text = values[20];
       }
 
-      text = diameterBox.Text;
+      text = matrixRow02Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -81,7 +81,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         aak.Text = values[20];
       }
 
-      text = stressBox.Text;
+      text = matrixRow03Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -112,7 +112,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         zn.Text = values[20];
       }
 
-      text = areaBox.Text;
+      text = matrixRow04Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -143,7 +143,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         yr.Text = values[20];
       }
 
-      text = elongationBox.Text;
+      text = matrixRow05Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -174,7 +174,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         adw.Text = values[20];
       }
 
-      text = anchorBox.Text;
+      text = matrixRow06Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -205,7 +205,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         acz.Text = values[20];
       }
 
-      text = slipBox.Text;
+      text = matrixRow07Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -236,7 +236,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         acc.Text = values[20];
       }
 
-      text = loadBox.Text;
+      text = matrixRow08Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -267,7 +267,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         abf.Text = values[20];
       }
 
-      text = spacingBox.Text;
+      text = matrixRow09Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -298,7 +298,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         aic.Text = values[20];
       }
 
-      text = heightBox.Text;
+      text = matrixRow10Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -329,7 +329,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         ahh.Text = values[20];
       }
 
-      text = widthBox.Text;
+      text = matrixRow11Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -360,7 +360,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         agm.Text = values[20];
       }
 
-      text = depthBox.Text;
+      text = matrixRow12Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -391,7 +391,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         afr.Text = values[20];
       }
 
-      text = strandBox.Text;
+      text = matrixRow13Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -422,7 +422,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         ako.Text = values[20];
       }
 
-      text = profileBox.Text;
+      text = matrixRow14Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -453,7 +453,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         ajt.Text = values[20];
       }
 
-      text = jackBox.Text;
+      text = matrixRow15Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -484,7 +484,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         aiz.Text = values[20];
       }
 
-      text = offsetBox.Text;
+      text = matrixRow16Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -515,7 +515,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         amx.Text = values[20];
       }
 
-      text = pointBox.Text;
+      text = matrixRow17Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -546,7 +546,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         amc.Text = values[20];
       }
 
-      text = countBox.Text;
+      text = matrixRow18Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -577,7 +577,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         ali.Text = values[20];
       }
 
-      text = gradeBox.Text;
+      text = matrixRow19Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }
@@ -608,7 +608,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         aoo.Text = values[20];
       }
 
-      text = ratioBox.Text;
+      text = matrixRow20Box.Text;
       if (text != null && text != "") {
         values = text.Split(fillChar);
       }

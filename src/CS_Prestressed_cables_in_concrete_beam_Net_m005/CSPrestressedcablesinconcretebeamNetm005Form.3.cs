@@ -25,8 +25,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, xz.Text, fillChar.ToString());
             a = string.Concat(a, xy.Text, fillChar.ToString());
             a = string.Concat(a, xx.Text);
-            lengthBox.Text = a;
-            SetAttributeValue(lengthBox, lengthBox.Text);
+            matrixRow01Box.Text = a;
+            SetAttributeValue(matrixRow01Box, matrixRow01Box.Text);
             a = string.Concat(abc.Text, fillChar.ToString());
             a = string.Concat(a, abb.Text, fillChar.ToString());
             a = string.Concat(a, aba.Text, fillChar.ToString());
@@ -48,8 +48,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, aam.Text, fillChar.ToString());
             a = string.Concat(a, aal.Text, fillChar.ToString());
             a = string.Concat(a, aak.Text);
-            diameterBox.Text = a;
-            SetAttributeValue(diameterBox, diameterBox.Text);
+            matrixRow02Box.Text = a;
+            SetAttributeValue(matrixRow02Box, matrixRow02Box.Text);
             a = string.Concat(aah.Text, fillChar.ToString());
             a = string.Concat(a, aag.Text, fillChar.ToString());
             a = string.Concat(a, aaf.Text, fillChar.ToString());
@@ -71,8 +71,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, zp.Text, fillChar.ToString());
             a = string.Concat(a, zo.Text, fillChar.ToString());
             a = string.Concat(a, zn.Text);
-            stressBox.Text = a;
-            SetAttributeValue(stressBox, stressBox.Text);
+            matrixRow03Box.Text = a;
+            SetAttributeValue(matrixRow03Box, matrixRow03Box.Text);
             a = string.Concat(zk.Text, fillChar.ToString());
             a = string.Concat(a, bev.Text, fillChar.ToString());
             a = string.Concat(a, zj.Text, fillChar.ToString());
@@ -94,8 +94,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, yt.Text, fillChar.ToString());
             a = string.Concat(a, ys.Text, fillChar.ToString());
             a = string.Concat(a, yr.Text);
-            areaBox.Text = a;
-            SetAttributeValue(areaBox, areaBox.Text);
+            matrixRow04Box.Text = a;
+            SetAttributeValue(matrixRow04Box, matrixRow04Box.Text);
             a = string.Concat(aeq.Text, fillChar.ToString());
             a = string.Concat(a, aep.Text, fillChar.ToString());
             a = string.Concat(a, aeo.Text, fillChar.ToString());
@@ -117,8 +117,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, ady.Text, fillChar.ToString());
             a = string.Concat(a, adx.Text, fillChar.ToString());
             a = string.Concat(a, adw.Text);
-            elongationBox.Text = a;
-            SetAttributeValue(elongationBox, elongationBox.Text);
+            matrixRow05Box.Text = a;
+            SetAttributeValue(matrixRow05Box, matrixRow05Box.Text);
             a = string.Concat(adt.Text, fillChar.ToString());
             a = string.Concat(a, ads.Text, fillChar.ToString());
             a = string.Concat(a, adr.Text, fillChar.ToString());
@@ -140,8 +140,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, adb.Text, fillChar.ToString());
             a = string.Concat(a, ada.Text, fillChar.ToString());
             a = string.Concat(a, acz.Text);
-            anchorBox.Text = a;
-            SetAttributeValue(anchorBox, anchorBox.Text);
+            matrixRow06Box.Text = a;
+            SetAttributeValue(matrixRow06Box, matrixRow06Box.Text);
             a = string.Concat(acw.Text, fillChar.ToString());
             a = string.Concat(a, acv.Text, fillChar.ToString());
             a = string.Concat(a, acu.Text, fillChar.ToString());
@@ -163,8 +163,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, ace.Text, fillChar.ToString());
             a = string.Concat(a, acd.Text, fillChar.ToString());
             a = string.Concat(a, acc.Text);
-            slipBox.Text = a;
-            SetAttributeValue(slipBox, slipBox.Text);
+            matrixRow07Box.Text = a;
+            SetAttributeValue(matrixRow07Box, matrixRow07Box.Text);
             a = string.Concat(abz.Text, fillChar.ToString());
             a = string.Concat(a, aby.Text, fillChar.ToString());
             a = string.Concat(a, abx.Text, fillChar.ToString());
@@ -186,8 +186,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, abh.Text, fillChar.ToString());
             a = string.Concat(a, abg.Text, fillChar.ToString());
             a = string.Concat(a, abf.Text);
-            loadBox.Text = a;
-            SetAttributeValue(loadBox, loadBox.Text);
+            matrixRow08Box.Text = a;
+            SetAttributeValue(matrixRow08Box, matrixRow08Box.Text);
             a = string.Concat(aiw.Text, fillChar.ToString());
             a = string.Concat(a, aiv.Text, fillChar.ToString());
             a = string.Concat(a, aiu.Text, fillChar.ToString());
@@ -209,8 +209,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, aie.Text, fillChar.ToString());
             a = string.Concat(a, aid.Text, fillChar.ToString());
             a = string.Concat(a, aic.Text);
-            spacingBox.Text = a;
-            SetAttributeValue(spacingBox, spacingBox.Text);
+            matrixRow09Box.Text = a;
+            SetAttributeValue(matrixRow09Box, matrixRow09Box.Text);
             a = string.Concat(aib.Text, fillChar.ToString());
             a = string.Concat(a, aia.Text, fillChar.ToString());
             a = string.Concat(a, ahz.Text, fillChar.ToString());
@@ -232,8 +232,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, ahj.Text, fillChar.ToString());
             a = string.Concat(a, ahi.Text, fillChar.ToString());
             a = string.Concat(a, ahh.Text);
-            heightBox.Text = a;
-            SetAttributeValue(heightBox, heightBox.Text);
+            matrixRow10Box.Text = a;
+            SetAttributeValue(matrixRow10Box, matrixRow10Box.Text);
             a = string.Concat(ahg.Text, fillChar.ToString());
             a = string.Concat(a, ahf.Text, fillChar.ToString());
             a = string.Concat(a, ahe.Text, fillChar.ToString());
@@ -255,8 +255,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, ago.Text, fillChar.ToString());
             a = string.Concat(a, agn.Text, fillChar.ToString());
             a = string.Concat(a, agm.Text);
-            widthBox.Text = a;
-            SetAttributeValue(widthBox, widthBox.Text);
+            matrixRow11Box.Text = a;
+            SetAttributeValue(matrixRow11Box, matrixRow11Box.Text);
             a = string.Concat(agl.Text, fillChar.ToString());
             a = string.Concat(a, agk.Text, fillChar.ToString());
             a = string.Concat(a, agj.Text, fillChar.ToString());
@@ -278,8 +278,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, aft.Text, fillChar.ToString());
             a = string.Concat(a, afs.Text, fillChar.ToString());
             a = string.Concat(a, afr.Text);
-            depthBox.Text = a;
-            SetAttributeValue(depthBox, depthBox.Text);
+            matrixRow12Box.Text = a;
+            SetAttributeValue(matrixRow12Box, matrixRow12Box.Text);
             a = string.Concat(alh.Text, fillChar.ToString());
             a = string.Concat(a, alg.Text, fillChar.ToString());
             a = string.Concat(a, alf.Text, fillChar.ToString());
@@ -301,8 +301,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, akq.Text, fillChar.ToString());
             a = string.Concat(a, akp.Text, fillChar.ToString());
             a = string.Concat(a, ako.Text);
-            strandBox.Text = a;
-            SetAttributeValue(strandBox, strandBox.Text);
+            matrixRow13Box.Text = a;
+            SetAttributeValue(matrixRow13Box, matrixRow13Box.Text);
             a = string.Concat(akn.Text, fillChar.ToString());
             a = string.Concat(a, akm.Text, fillChar.ToString());
             a = string.Concat(a, akl.Text, fillChar.ToString());
@@ -324,8 +324,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, ajv.Text, fillChar.ToString());
             a = string.Concat(a, aju.Text, fillChar.ToString());
             a = string.Concat(a, ajt.Text);
-            profileBox.Text = a;
-            SetAttributeValue(profileBox, profileBox.Text);
+            matrixRow14Box.Text = a;
+            SetAttributeValue(matrixRow14Box, matrixRow14Box.Text);
             a = string.Concat(ajs.Text, fillChar.ToString());
             a = string.Concat(a, ajr.Text, fillChar.ToString());
             a = string.Concat(a, ajq.Text, fillChar.ToString());
@@ -347,8 +347,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, ajb.Text, fillChar.ToString());
             a = string.Concat(a, aja.Text, fillChar.ToString());
             a = string.Concat(a, aiz.Text);
-            jackBox.Text = a;
-            SetAttributeValue(jackBox, jackBox.Text);
+            matrixRow15Box.Text = a;
+            SetAttributeValue(matrixRow15Box, matrixRow15Box.Text);
             a = string.Concat(ans.Text, fillChar.ToString());
             a = string.Concat(a, anr.Text, fillChar.ToString());
             a = string.Concat(a, anq.Text, fillChar.ToString());
@@ -370,8 +370,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, amz.Text, fillChar.ToString());
             a = string.Concat(a, amy.Text, fillChar.ToString());
             a = string.Concat(a, amx.Text);
-            offsetBox.Text = a;
-            SetAttributeValue(offsetBox, offsetBox.Text);
+            matrixRow16Box.Text = a;
+            SetAttributeValue(matrixRow16Box, matrixRow16Box.Text);
             a = string.Concat(amw.Text, fillChar.ToString());
             a = string.Concat(a, amv.Text, fillChar.ToString());
             a = string.Concat(a, amu.Text, fillChar.ToString());
@@ -393,8 +393,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, ame.Text, fillChar.ToString());
             a = string.Concat(a, amd.Text, fillChar.ToString());
             a = string.Concat(a, amc.Text);
-            pointBox.Text = a;
-            SetAttributeValue(pointBox, pointBox.Text);
+            matrixRow17Box.Text = a;
+            SetAttributeValue(matrixRow17Box, matrixRow17Box.Text);
             a = string.Concat(amb.Text, fillChar.ToString());
             a = string.Concat(a, ama.Text, fillChar.ToString());
             a = string.Concat(a, alz.Text, fillChar.ToString());
@@ -416,8 +416,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, alk.Text, fillChar.ToString());
             a = string.Concat(a, alj.Text, fillChar.ToString());
             a = string.Concat(a, ali.Text);
-            countBox.Text = a;
-            SetAttributeValue(countBox, countBox.Text);
+            matrixRow18Box.Text = a;
+            SetAttributeValue(matrixRow18Box, matrixRow18Box.Text);
             a = string.Concat(api.Text, fillChar.ToString());
             a = string.Concat(a, aph.Text, fillChar.ToString());
             a = string.Concat(a, apg.Text, fillChar.ToString());
@@ -439,8 +439,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, aoq.Text, fillChar.ToString());
             a = string.Concat(a, aop.Text, fillChar.ToString());
             a = string.Concat(a, aoo.Text);
-            gradeBox.Text = a;
-            SetAttributeValue(gradeBox, gradeBox.Text);
+            matrixRow19Box.Text = a;
+            SetAttributeValue(matrixRow19Box, matrixRow19Box.Text);
             a = string.Concat(aon.Text, fillChar.ToString());
             a = string.Concat(a, aom.Text, fillChar.ToString());
             a = string.Concat(a, aol.Text, fillChar.ToString());
@@ -462,8 +462,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             a = string.Concat(a, anv.Text, fillChar.ToString());
             a = string.Concat(a, anu.Text, fillChar.ToString());
             a = string.Concat(a, ant.Text);
-            ratioBox.Text = a;
-            SetAttributeValue(ratioBox, ratioBox.Text);
+            matrixRow20Box.Text = a;
+            SetAttributeValue(matrixRow20Box, matrixRow20Box.Text);
         }
         private void UpdateInputState(object a, System.EventArgs c)
         {

@@ -10,26 +10,26 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         void RefreshValues(object sender, EventArgs e)
         {
             this.refreshTimer.Stop();
-            this.lengthBox.Text = base.GetAttributeValue<String>(this.lengthBox);
-            this.diameterBox.Text = base.GetAttributeValue<String>(this.diameterBox);
-            this.stressBox.Text = base.GetAttributeValue<String>(this.stressBox);
-            this.areaBox.Text = base.GetAttributeValue<String>(this.areaBox);
-            this.elongationBox.Text = base.GetAttributeValue<String>(this.elongationBox);
-            this.anchorBox.Text = base.GetAttributeValue<String>(this.anchorBox);
-            this.slipBox.Text = base.GetAttributeValue<String>(this.slipBox);
-            this.loadBox.Text = base.GetAttributeValue<String>(this.loadBox);
-            this.spacingBox.Text = base.GetAttributeValue<String>(this.spacingBox);
-            this.heightBox.Text = base.GetAttributeValue<String>(this.heightBox);
-            this.widthBox.Text = base.GetAttributeValue<String>(this.widthBox);
-            this.depthBox.Text = base.GetAttributeValue<String>(this.depthBox);
-            this.strandBox.Text = base.GetAttributeValue<String>(this.strandBox);
-            this.profileBox.Text = base.GetAttributeValue<String>(this.profileBox);
-            this.jackBox.Text = base.GetAttributeValue<String>(this.jackBox);
-            this.offsetBox.Text = base.GetAttributeValue<String>(this.offsetBox);
-            this.pointBox.Text = base.GetAttributeValue<String>(this.pointBox);
-            this.countBox.Text = base.GetAttributeValue<String>(this.countBox);
-            this.gradeBox.Text = base.GetAttributeValue<String>(this.gradeBox);
-            this.ratioBox.Text = base.GetAttributeValue<String>(this.ratioBox);
+            this.matrixRow01Box.Text = base.GetAttributeValue<String>(this.matrixRow01Box);
+            this.matrixRow02Box.Text = base.GetAttributeValue<String>(this.matrixRow02Box);
+            this.matrixRow03Box.Text = base.GetAttributeValue<String>(this.matrixRow03Box);
+            this.matrixRow04Box.Text = base.GetAttributeValue<String>(this.matrixRow04Box);
+            this.matrixRow05Box.Text = base.GetAttributeValue<String>(this.matrixRow05Box);
+            this.matrixRow06Box.Text = base.GetAttributeValue<String>(this.matrixRow06Box);
+            this.matrixRow07Box.Text = base.GetAttributeValue<String>(this.matrixRow07Box);
+            this.matrixRow08Box.Text = base.GetAttributeValue<String>(this.matrixRow08Box);
+            this.matrixRow09Box.Text = base.GetAttributeValue<String>(this.matrixRow09Box);
+            this.matrixRow10Box.Text = base.GetAttributeValue<String>(this.matrixRow10Box);
+            this.matrixRow11Box.Text = base.GetAttributeValue<String>(this.matrixRow11Box);
+            this.matrixRow12Box.Text = base.GetAttributeValue<String>(this.matrixRow12Box);
+            this.matrixRow13Box.Text = base.GetAttributeValue<String>(this.matrixRow13Box);
+            this.matrixRow14Box.Text = base.GetAttributeValue<String>(this.matrixRow14Box);
+            this.matrixRow15Box.Text = base.GetAttributeValue<String>(this.matrixRow15Box);
+            this.matrixRow16Box.Text = base.GetAttributeValue<String>(this.matrixRow16Box);
+            this.matrixRow17Box.Text = base.GetAttributeValue<String>(this.matrixRow17Box);
+            this.matrixRow18Box.Text = base.GetAttributeValue<String>(this.matrixRow18Box);
+            this.matrixRow19Box.Text = base.GetAttributeValue<String>(this.matrixRow19Box);
+            this.matrixRow20Box.Text = base.GetAttributeValue<String>(this.matrixRow20Box);
             this.FillRowsFromText();
             this.UpdateImageDependentControls(this.primaryTypeCombo, this.primaryValueBox, this.primaryOptionCheck);
             this.UpdateImageDependentControls(this.secondaryTypeCombo, this.secondaryValueBox, this.secondaryOptionCheck);
@@ -76,9 +76,9 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             tubeAddAsCombo, spacingMode01Combo, spacingMode02Combo, spacingMode03Combo, spacingMode04Combo,
             spacingMode05Combo, spacingMode06Combo, spacingMode07Combo, spacingMode08Combo, spacingMode09Combo,
             spacingMode10Combo;
-        private TextBox tbCustomFile, cableName, cableStrand, primaryValueBox, secondaryValueBox, lengthBox, diameterBox,
-            stressBox, areaBox, elongationBox, anchorBox, slipBox, loadBox, spacingBox, heightBox, widthBox, depthBox,
-            strandBox, profileBox, jackBox, offsetBox, pointBox, countBox, gradeBox, ratioBox, rebarSize01Box, rebarSize02Box,
+        private TextBox tbCustomFile, cableName, cableStrand, primaryValueBox, secondaryValueBox, matrixRow01Box, matrixRow02Box,
+            matrixRow03Box, matrixRow04Box, matrixRow05Box, matrixRow06Box, matrixRow07Box, matrixRow08Box, matrixRow09Box, matrixRow10Box, matrixRow11Box, matrixRow12Box,
+            matrixRow13Box, matrixRow14Box, matrixRow15Box, matrixRow16Box, matrixRow17Box, matrixRow18Box, matrixRow19Box, matrixRow20Box, rebarSize01Box, rebarSize02Box,
             rebarSize03Box, rebarSize04Box, rebarSize05Box, rebarSize06Box, rebarSize07Box, rebarSize08Box, rebarSize09Box,
             rebarSize10Box, rebarSize11Box, rebarSize12Box, rebarSize13Box, rebarSize14Box, rebarSize15Box, rebarSize16Box,
             rebarSize17Box, rebarSize18Box, rebarSize19Box, rebarSize20Box, rebarSize21Box, rebarSize22Box, rebarSize23Box,
@@ -334,11 +334,11 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             this.azf = materialCatalog[1]; this.ayl = materialCatalog[2]; this.axr = materialCatalog[3];
             this.bbq = materialCatalog[4]; this.baw = materialCatalog[5]; this.bac = materialCatalog[6];
             this.bef = materialCatalog[7];
-            this.lengthBox = packed[0]; this.diameterBox = packed[1]; this.stressBox = packed[2]; this.areaBox = packed[3];
-            this.elongationBox = packed[4]; this.anchorBox = packed[5]; this.slipBox = packed[6]; this.loadBox = packed[7];
-            this.spacingBox = packed[8]; this.heightBox = packed[9]; this.widthBox = packed[10]; this.depthBox = packed[11];
-            this.strandBox = packed[12]; this.profileBox = packed[13]; this.jackBox = packed[14]; this.offsetBox = packed[15];
-            this.pointBox = packed[16]; this.countBox = packed[17]; this.gradeBox = packed[18]; this.ratioBox = packed[19];
+            this.matrixRow01Box = packed[0]; this.matrixRow02Box = packed[1]; this.matrixRow03Box = packed[2]; this.matrixRow04Box = packed[3];
+            this.matrixRow05Box = packed[4]; this.matrixRow06Box = packed[5]; this.matrixRow07Box = packed[6]; this.matrixRow08Box = packed[7];
+            this.matrixRow09Box = packed[8]; this.matrixRow10Box = packed[9]; this.matrixRow11Box = packed[10]; this.matrixRow12Box = packed[11];
+            this.matrixRow13Box = packed[12]; this.matrixRow14Box = packed[13]; this.matrixRow15Box = packed[14]; this.matrixRow16Box = packed[15];
+            this.matrixRow17Box = packed[16]; this.matrixRow18Box = packed[17]; this.matrixRow19Box = packed[18]; this.matrixRow20Box = packed[19];
             this.xu = cell[0, 0]; this.yq = cell[0, 1]; this.yp = cell[0, 2]; this.yo = cell[0, 3]; this.yn = cell[0, 4];
             this.ym = cell[0, 5]; this.yl = cell[0, 6]; this.yk = cell[0, 7]; this.yj = cell[0, 8]; this.yi = cell[0, 9];
             this.yh = cell[0, 10]; this.yg = cell[0, 11]; this.yf = cell[0, 12]; this.ye = cell[0, 13]; this.yd = cell[0, 14];
