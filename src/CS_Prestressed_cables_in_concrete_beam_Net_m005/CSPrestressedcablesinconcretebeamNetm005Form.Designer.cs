@@ -70,7 +70,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         private cs_net_lib.CreatePluginOnSelected createPluginOnSelected;
         private TabControl mainTabs;
         private TabPage generalPage, rowsPage, matrixPage, groupsPage, tubesPage, attributesPage, selectedPage;
-        private Label lblVersion, lbl3P, lblLeft, lblMiddle, lblRight, firstTypeHint, sixthTypeHint, cableLabel, cableSheath;
+        private Label lblVersion, lbl3P, lblLeft, lblMiddle, lblRight, firstTypeHint, sixthTypeHint, gridSpacingXLabel, gridSpacingYLabel;
         private ImageListComboBox sectionImageSelector, primaryTypeCombo, secondaryTypeCombo;
         private ComboBox cbLayoutMode, bmp, createLinesCombo, showTempPointsCombo, strandsDefCombo, applyOnCombo, tubeAroundDebCombo,
             tubeAddAsCombo, spacingMode01Combo, spacingMode02Combo, spacingMode03Combo, spacingMode04Combo,
@@ -241,8 +241,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             TextBox[] tubeProfile = Make<TextBox>(10), tubeMaterial = Make<TextBox>(10);
             ProfileCatalog[] profileCatalog = Make<ProfileCatalog>(8);
             MaterialCatalog[] materialCatalog = Make<MaterialCatalog>(8);
-            TextBox[] packed = Make<TextBox>(20);
-            TextBox[,] cell = new TextBox[20, 21];
+            TextBox[] packed = Make<TextBox>(constants.matrix_rows);
+            TextBox[,] cell = new TextBox[constants.matrix_rows, constants.matrix_columns];
             Panel[,] cellBox = new Panel[20, 20];
             this.LayoutGeneralPage(size[0], grade[0], rebarCatalog[0]);
             this.LayoutRowsPage(size, grade, rebarCatalog);

@@ -111,8 +111,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             {
                 Caption(p, right[i], 400, Row(i));
             }
-            cableLabel = captions[2];
-            cableSheath = captions[3];
+            gridSpacingXLabel = captions[2];
+            gridSpacingYLabel = captions[3];
 
             sectionImageSelector = Put(p, Items(new ImageListComboBox(), 7), 150, Row(0), 160, "columnLocation", "Integer");
             firstTypeHint = Caption(p, "layout 0", 315, Row(0));
@@ -201,7 +201,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             lblLeft = Caption(p, constants.lblLeft01, 40, 4);
             lblMiddle = Caption(p, constants.lblMiddle01, 40, 22);
             lblRight = Caption(p, constants.lblRight01, 40, 40);
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < constants.matrix_rows; i++)
             {
                 string n = (i + 1).ToString("00");
                 int x = 4, y = 90 + 26 * i;
@@ -212,7 +212,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                 Field(p, new TextBox(), ref x, y, 40, "matrixNr_" + n, "Integer", head);
                 Field(p, new TextBox(), ref x, y, 90, "gridSpacXPras" + n, "String", head);
                 Field(p, new TextBox(), ref x, y, 80, "coordYPras" + n, "String", head);
-                for (int j = 0; j < 21; j++)
+                for (int j = 0; j < constants.matrix_columns; j++)
                 {
                     TextBox c = new TextBox();
                     c.Width = 34;

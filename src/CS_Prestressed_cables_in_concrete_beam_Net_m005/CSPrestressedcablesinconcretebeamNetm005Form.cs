@@ -23,7 +23,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         {
             InitializeComponent();
 
-            UIPosition UIPosition1 = new UIPosition(this, true);
+            new UIPosition(this, true);
             new UIHelp(this, helpProvider, saveLoad, ResourceStrings.LookupString(24277));
             localization = new CSLocalization(ResourceStrings.LookupString(24272));
             localization.Localize(this);
@@ -145,9 +145,9 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                 ckCustomFile.Enabled = false;
 
                 cableName.Enabled = true;
-                cableLabel.Enabled = true;
+                gridSpacingXLabel.Enabled = true;
                 cableStrand.Enabled = true;
-                cableSheath.Enabled = true;
+                gridSpacingYLabel.Enabled = true;
                 if (cbLayoutMode.SelectedIndex == 0)
                 {
                     if (sectionImageSelector.SelectedIndex == 1 || sectionImageSelector.SelectedIndex == 3)
@@ -183,9 +183,9 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                 tbCustomFile.Enabled = true;
                 ckCustomFile.Enabled = true;
                 cableName.Enabled = false;
-                cableLabel.Enabled = false;
+                gridSpacingXLabel.Enabled = false;
                 cableStrand.Enabled = false;
-                cableSheath.Enabled = false;
+                gridSpacingYLabel.Enabled = false;
                 lbl3P.Visible = false;
                 lblLeft.Text = "";
                 lblMiddle.Text = "";
