@@ -30,29 +30,28 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         {
             Picker picker = new Picker();
             List<InputDefinition> list = new List<InputDefinition>();
-            Part part1 = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART) as Part;
-            InputDefinition inputDefinition1 = new InputDefinition(part1.Identifier);
-            list.Add(inputDefinition1);
+            Part part = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART) as Part;
+            list.Add(new InputDefinition(part.Identifier));
             return list;
         }
         private int DisplayMessages(ArrayList messages)
         {
-            int num = 0;
-            while (num < messages.Count)
+            int i = 0;
+            while (i < messages.Count)
             {
-                bool flag = Operation.DisplayPrompt(messages[num].ToString());
-                num++;
+                Operation.DisplayPrompt(messages[i].ToString());
+                i++;
             }
             return 1;
         }
 
         private void ResetBeamDefaults()
         {
-            Beam beam3 = new Beam(new Tekla.Structures.Geometry3d.Point(0.0, 0.0, 0.0), new Tekla.Structures.Geometry3d.Point(0.0, 100.0, 0.0));
-            beam3.Profile.ProfileString = ResourceStrings.LookupString(63647);
-            beam3.Insert();
-            beam3.Class = ResourceStrings.LookupString(63638);
-            beam3.Delete();
+            Beam beam = new Beam(new Tekla.Structures.Geometry3d.Point(0.0, 0.0, 0.0), new Tekla.Structures.Geometry3d.Point(0.0, 100.0, 0.0));
+            beam.Profile.ProfileString = ResourceStrings.LookupString(63647);
+            beam.Insert();
+            beam.Class = ResourceStrings.LookupString(63638);
+            beam.Delete();
         }
 
         public override bool Run(List<InputDefinition> input)
@@ -69,7 +68,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                     // usefull when plugin started form plugin - reset model instance and event handler (important)
                     model = new Model();
 
-                    Beam beam3 = model.SelectModelObject((Identifier)input[0].GetInput()) as Beam;
+                    Beam beam = model.SelectModelObject((Identifier)input[0].GetInput()) as Beam;
                     Tekla.Structures.Model.WorkPlaneHandler workPlaneHandler = model.GetWorkPlaneHandler(); // used to store the current user workingplane
                     Tekla.Structures.Model.TransformationPlane transformationPlane = workPlaneHandler.GetCurrentTransformationPlane();
 
@@ -80,7 +79,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                     {
                         // starting the loop to create the prestressed cables
                         analyzer = new BeamSolidAnalyzer(ref data, ref model);
-                        message = analyzer.BuildForBeam(beam3);
+                        message = analyzer.BuildForBeam(beam);
                     }
                     finally
                     {
