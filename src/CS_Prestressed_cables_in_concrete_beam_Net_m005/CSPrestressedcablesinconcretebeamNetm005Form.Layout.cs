@@ -111,8 +111,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             {
                 Caption(p, right[i], 400, Row(i));
             }
-            cableLabel = captions[2];
-            cableSheath = captions[3];
+            gridSpacingXLabel = captions[2];
+            gridSpacingYLabel = captions[3];
 
             sectionImageSelector = Put(p, Items(new ImageListComboBox(), 7), 150, Row(0), 160, "columnLocation", "Integer");
             firstTypeHint = Caption(p, "layout 0", 315, Row(0));
@@ -130,16 +130,16 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             Put(p, Items(new ComboBox(), 2), 150, Row(5), 160, "rebarDataSource", "Integer");
             bmp = Put(p, Items(new ComboBox(), 2), 150, Row(6), 160, "strandsEqual", "Integer");
             cbLayoutMode = bmp;
-            cbPrestressType = Put(p, Items(new ComboBox(), 4), 150, Row(7), 160, "createLines", "Integer");
+            createLinesCombo = Put(p, Items(new ComboBox(), 4), 150, Row(7), 160, "createLines", "Integer");
             oriGridOption = Filter(p, new CheckBox(), 130, Row(8), "showTempPoints");
-            cbOriGrid = Put(p, Items(new ComboBox(), 2), 150, Row(8), 160, "showTempPoints", "Integer");
-            cbOriGrid.Enabled = false;
+            showTempPointsCombo = Put(p, Items(new ComboBox(), 2), 150, Row(8), 160, "showTempPoints", "Integer");
+            showTempPointsCombo.Enabled = false;
             oriGridOption.Enabled = false;
-            cbCoordinate = Put(p, Items(new ComboBox(), 3), 150, Row(9), 160, "tubeAroundDeb", "Integer");
-            cbCstmCoordinate = Put(p, Items(new ComboBox(), 4), 150, Row(10), 160, "tubeAddAs", "Integer");
-            cbCstmCoordinate.Enabled = false;
-            profileComboBox = Put(p, Items(new ComboBox(), 2), 150, Row(11), 160, "strandsDef", "Integer");
-            cbCoatingType = Put(p, Items(new ComboBox(), 2), 150, Row(12), 160, "applyOn", "Integer");
+            tubeAroundDebCombo = Put(p, Items(new ComboBox(), 3), 150, Row(9), 160, "tubeAroundDeb", "Integer");
+            tubeAddAsCombo = Put(p, Items(new ComboBox(), 4), 150, Row(10), 160, "tubeAddAs", "Integer");
+            tubeAddAsCombo.Enabled = false;
+            strandsDefCombo = Put(p, Items(new ComboBox(), 2), 150, Row(11), 160, "strandsDef", "Integer");
+            applyOnCombo = Put(p, Items(new ComboBox(), 2), 150, Row(12), 160, "applyOn", "Integer");
             Put(p, Items(new ComboBox(), 2), 150, Row(13), 160, "sameAsFront", "Integer");
             Put(p, Items(new ComboBox(), 2), 150, Row(14), 160, "spacingX", "Integer");
 
@@ -201,7 +201,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             lblLeft = Caption(p, constants.lblLeft01, 40, 4);
             lblMiddle = Caption(p, constants.lblMiddle01, 40, 22);
             lblRight = Caption(p, constants.lblRight01, 40, 40);
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < constants.matrix_rows; i++)
             {
                 string n = (i + 1).ToString("00");
                 int x = 4, y = 90 + 26 * i;
@@ -212,7 +212,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                 Field(p, new TextBox(), ref x, y, 40, "matrixNr_" + n, "Integer", head);
                 Field(p, new TextBox(), ref x, y, 90, "gridSpacXPras" + n, "String", head);
                 Field(p, new TextBox(), ref x, y, 80, "coordYPras" + n, "String", head);
-                for (int j = 0; j < 21; j++)
+                for (int j = 0; j < constants.matrix_columns; j++)
                 {
                     TextBox c = new TextBox();
                     c.Width = 34;
