@@ -129,7 +129,7 @@ public class DialogTests : IDisposable
             { "columnLocation", "2" }, { "gridSpacingX", "50 100" }, { "fileName", "a.txt" }, { "Pras02", Row(j => "g" + j) } });
         Bar("Get");
         Assert.Equal(2, F<ComboBox>("sectionImageSelector").SelectedIndex);
-        Assert.Equal("50 100", F<TextBox>("cableName").Text);
+        Assert.Equal("50 100", F<TextBox>("gridSpacingXBox").Text);
         Assert.Equal("a.txt", F<TextBox>("tbCustomFile").Text);
         Assert.Equal("g0 g10 g20", string.Join(" ", new[] { 0, 10, 20 }.Select(j => Cells()[1][j].Text)));
     }
@@ -138,10 +138,10 @@ public class DialogTests : IDisposable
     public void DialogApplyStoresTheValuesTheRunReads()
     {
         Open();
-        F<TextBox>("cableName").Text = "40 80";
+        F<TextBox>("gridSpacingXBox").Text = "40 80";
         F<ComboBox>("sectionImageSelector").SelectedIndex = 6;
         F<TextBox>("tbCustomFile").Text = "my.txt";
-        F<ComboBox>("bmp").SelectedIndex = 1;
+        F<ComboBox>("strandsEqualCombo").SelectedIndex = 1;
         Bar("Apply");
         StructuresData d = Applied();
         Assert.Equal("40 80|6|my.txt|1", d.gridSpacingX + "|" + d.columnLocation + "|" + d.fileName + "|" + d.strandsEqual);
@@ -152,7 +152,7 @@ public class DialogTests : IDisposable
     public void DialogOkStoresAndCloses()
     {
         Open();
-        F<TextBox>("cableStrand").Text = "30 60";
+        F<TextBox>("gridSpacingYBox").Text = "30 60";
         Bar("OK");
         Assert.Equal("30 60", Applied().gridSpacingY);
         Assert.True(form.IsDisposed);
@@ -162,7 +162,7 @@ public class DialogTests : IDisposable
     public void DialogCancelClosesWithoutStoring()
     {
         Open();
-        F<TextBox>("cableStrand").Text = "30 60";
+        F<TextBox>("gridSpacingYBox").Text = "30 60";
         Bar("Cancel");
         Assert.True(form.IsDisposed);
         Assert.Empty(HostLoader.AppliedValues(Plugin));
@@ -173,7 +173,7 @@ public class DialogTests : IDisposable
     {
         Component c = Instance(beams[1]);
         Open();
-        F<TextBox>("cableName").Text = "12 34";
+        F<TextBox>("gridSpacingXBox").Text = "12 34";
         F<TextBox>("tbCustomFile").Text = "skip.txt";
         F<CheckBox>("ckCustomFile").Checked = false;
         Cells()[0][3].Text = "M";
@@ -189,7 +189,7 @@ public class DialogTests : IDisposable
     public void DialogOnOffTogglesEveryFilterCheck()
     {
         Open();
-        string[] checks = { "ckCustomFile", "primaryOptionCheck", "oriGridOption", "spacingCheckA01", "spacingCheckC10" };
+        string[] checks = { "ckCustomFile", "primaryOptionCheck", "showTempPointsCheck", "spacingCheckA01", "spacingCheckC10" };
         Bar("On/off");
         Assert.Equal("00000", string.Concat(checks.Select(n => F<CheckBox>(n).Checked ? "1" : "0")));
         Bar("On/off");
@@ -229,11 +229,11 @@ public class DialogTests : IDisposable
     string Layout(int layout, int equal)
     {
         F<ComboBox>("sectionImageSelector").SelectedIndex = layout;
-        F<ComboBox>("bmp").SelectedIndex = equal;
+        F<ComboBox>("strandsEqualCombo").SelectedIndex = equal;
         Pump();
         string labels = string.Join("|", new[] { "lblLeft", "lblMiddle", "lblRight" }.Select(n => F<Label>(n).Text));
         return Enabled() + " " + (F<TextBox>("tbCustomFile").Enabled ? 1 : 0) + (F<CheckBox>("ckCustomFile").Enabled ? 1 : 0)
-            + (F<TextBox>("cableName").Enabled ? 1 : 0) + " " + labels;
+            + (F<TextBox>("gridSpacingXBox").Enabled ? 1 : 0) + " " + labels;
     }
 
     [Fact]
@@ -292,10 +292,10 @@ public class DialogTests : IDisposable
         Pick("mainReinforcementCatalog", 4);
         Pick("stirrupReinforcementCatalog", 1);
         Pick("rebarCatalog31", 3);
-        Pick("axe", 2);
-        Pick("aws", 1);
-        Pick("bem", 4);
-        Pick("bef", 3);
+        Pick("tubeProfile01Catalog", 2);
+        Pick("tubeMaterial01Catalog", 1);
+        Pick("tubeProfile08Catalog", 4);
+        Pick("tubeMaterial08Catalog", 3);
         Assert.Equal("15.7 Y1770S7", F<TextBox>("rebarSize01Box").Text + " " + F<TextBox>("rebarGrade01Box").Text);
         Bar("Apply");
         StructuresData d = Applied();
@@ -342,15 +342,15 @@ public class DialogTests : IDisposable
         Open();
         Control saveLoad = F<Control>("saveLoad");
         All(saveLoad).Single(c => c.Name == "setName").Text = "mine";
-        F<TextBox>("cableName").Text = "11 22";
+        F<TextBox>("gridSpacingXBox").Text = "11 22";
         Cells()[2][5].Text = "S";
         Click(saveLoad, "Save");
         Assert.Equal("11 22|" + Row(j => j == 5 ? "S" : ""), string.Join("|", new[] { "gridSpacingX", "Pras03" }
             .Select(k => HostState.ReadAttributes(HostState.AttributeFile(Name, "mine"))[k])));
-        F<TextBox>("cableName").Text = "changed";
+        F<TextBox>("gridSpacingXBox").Text = "changed";
         Cells()[2][5].Text = "";
         Click(saveLoad, "Load");
-        Assert.Equal("11 22", F<TextBox>("cableName").Text);
+        Assert.Equal("11 22", F<TextBox>("gridSpacingXBox").Text);
         Assert.Equal("S", Cells()[2][5].Text);
     }
 

@@ -467,7 +467,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         }
         private void UpdateInputState(object a, System.EventArgs c)
         {
-            if (bmp.SelectedIndex == 0)
+            if (strandsEqualCombo.SelectedIndex == 0)
             {
                 if (sectionImageSelector.SelectedIndex == 1 || sectionImageSelector.SelectedIndex == 3)
                 {
@@ -501,83 +501,83 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         }
         private void OnFirstProfileChanged(object a, System.EventArgs c)
         {
-            axg.Text = axe.SelectedProfile;
-            SetAttributeValue(axg, axg.Text);
+            tubeProfile01Box.Text = tubeProfile01Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile01Box, tubeProfile01Box.Text);
         }
         private void OnFirstMaterialChanged(object a, System.EventArgs c)
         {
-            awx.Text = aws.SelectedMaterial;
-            SetAttributeValue(awx, awx.Text);
+            tubeMaterial01Box.Text = tubeMaterial01Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial01Box, tubeMaterial01Box.Text);
         }
         private void OnSecondProfileChanged(object a, System.EventArgs c)
         {
-            azo.Text = azm.SelectedProfile;
-            SetAttributeValue(azo, azo.Text);
+            tubeProfile02Box.Text = tubeProfile02Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile02Box, tubeProfile02Box.Text);
         }
         private void OnSecondMaterialChanged(object a, System.EventArgs c)
         {
-            azg.Text = azf.SelectedMaterial;
-            SetAttributeValue(azg, azg.Text);
+            tubeMaterial02Box.Text = tubeMaterial02Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial02Box, tubeMaterial02Box.Text);
         }
         private void OnThirdProfileChanged(object a, System.EventArgs c)
         {
-            ayu.Text = ays.SelectedProfile;
-            SetAttributeValue(ayu, ayu.Text);
+            tubeProfile03Box.Text = tubeProfile03Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile03Box, tubeProfile03Box.Text);
         }
         private void OnThirdMaterialChanged(object a, System.EventArgs c)
         {
-            aym.Text = ayl.SelectedMaterial;
-            SetAttributeValue(aym, aym.Text);
+            tubeMaterial03Box.Text = tubeMaterial03Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial03Box, tubeMaterial03Box.Text);
         }
         private void OnFourthProfileChanged(object a, System.EventArgs c)
         {
-            aya.Text = axy.SelectedProfile;
-            SetAttributeValue(aya, aya.Text);
+            tubeProfile04Box.Text = tubeProfile04Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile04Box, tubeProfile04Box.Text);
         }
         private void OnFourthMaterialChanged(object a, System.EventArgs c)
         {
-            axs.Text = axr.SelectedMaterial;
-            SetAttributeValue(axs, axs.Text);
+            tubeMaterial04Box.Text = tubeMaterial04Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial04Box, tubeMaterial04Box.Text);
         }
         private void OnFifthProfileChanged(object a, System.EventArgs c)
         {
-            bbz.Text = bbx.SelectedProfile;
-            SetAttributeValue(bbz, bbz.Text);
+            tubeProfile05Box.Text = tubeProfile05Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile05Box, tubeProfile05Box.Text);
         }
         private void OnFifthMaterialChanged(object a, System.EventArgs c)
         {
-            bbr.Text = bbq.SelectedMaterial;
-            SetAttributeValue(bbr, bbr.Text);
+            tubeMaterial05Box.Text = tubeMaterial05Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial05Box, tubeMaterial05Box.Text);
         }
         private void OnSixthProfileChanged(object a, System.EventArgs c)
         {
-            bbf.Text = bbd.SelectedProfile;
-            SetAttributeValue(bbf, bbf.Text);
+            tubeProfile06Box.Text = tubeProfile06Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile06Box, tubeProfile06Box.Text);
         }
         private void OnSixthMaterialChanged(object a, System.EventArgs c)
         {
-            bax.Text = baw.SelectedMaterial;
-            SetAttributeValue(bax, bax.Text);
+            tubeMaterial06Box.Text = tubeMaterial06Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial06Box, tubeMaterial06Box.Text);
         }
         private void OnSeventhProfileChanged(object a, System.EventArgs c)
         {
-            bal.Text = baj.SelectedProfile;
-            SetAttributeValue(bal, bal.Text);
+            tubeProfile07Box.Text = tubeProfile07Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile07Box, tubeProfile07Box.Text);
         }
         private void OnSeventhMaterialChanged(object a, System.EventArgs c)
         {
-            bad.Text = bac.SelectedMaterial;
-            SetAttributeValue(bad, bad.Text);
+            tubeMaterial07Box.Text = tubeMaterial07Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial07Box, tubeMaterial07Box.Text);
         }
         private void OnEighthProfileChanged(object a, System.EventArgs c)
         {
-            beo.Text = bem.SelectedProfile;
-            SetAttributeValue(beo, beo.Text);
+            tubeProfile08Box.Text = tubeProfile08Catalog.SelectedProfile;
+            SetAttributeValue(tubeProfile08Box, tubeProfile08Box.Text);
         }
         private void OnEighthMaterialChanged(object a, System.EventArgs c)
         {
-            beg.Text = bef.SelectedMaterial;
-            SetAttributeValue(beg, beg.Text);
+            tubeMaterial08Box.Text = tubeMaterial08Catalog.SelectedMaterial;
+            SetAttributeValue(tubeMaterial08Box, tubeMaterial08Box.Text);
         }
     }
 }

@@ -72,11 +72,11 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
         private TabPage generalPage, rowsPage, matrixPage, groupsPage, tubesPage, attributesPage, selectedPage;
         private Label lblVersion, lbl3P, lblLeft, lblMiddle, lblRight, firstTypeHint, sixthTypeHint, gridSpacingXLabel, gridSpacingYLabel;
         private ImageListComboBox sectionImageSelector, primaryTypeCombo, secondaryTypeCombo;
-        private ComboBox cbLayoutMode, bmp, createLinesCombo, showTempPointsCombo, strandsDefCombo, applyOnCombo, tubeAroundDebCombo,
+        private ComboBox cbLayoutMode, strandsEqualCombo, createLinesCombo, showTempPointsCombo, strandsDefCombo, applyOnCombo, tubeAroundDebCombo,
             tubeAddAsCombo, spacingMode01Combo, spacingMode02Combo, spacingMode03Combo, spacingMode04Combo,
             spacingMode05Combo, spacingMode06Combo, spacingMode07Combo, spacingMode08Combo, spacingMode09Combo,
             spacingMode10Combo;
-        private TextBox tbCustomFile, cableName, cableStrand, primaryValueBox, secondaryValueBox, matrixRow01Box, matrixRow02Box,
+        private TextBox tbCustomFile, gridSpacingXBox, gridSpacingYBox, primaryValueBox, secondaryValueBox, matrixRow01Box, matrixRow02Box,
             matrixRow03Box, matrixRow04Box, matrixRow05Box, matrixRow06Box, matrixRow07Box, matrixRow08Box, matrixRow09Box, matrixRow10Box, matrixRow11Box, matrixRow12Box,
             matrixRow13Box, matrixRow14Box, matrixRow15Box, matrixRow16Box, matrixRow17Box, matrixRow18Box, matrixRow19Box, matrixRow20Box, rebarSize01Box, rebarSize02Box,
             rebarSize03Box, rebarSize04Box, rebarSize05Box, rebarSize06Box, rebarSize07Box, rebarSize08Box, rebarSize09Box,
@@ -94,7 +94,10 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             spacingValueB05Box, spacingValueB06Box, spacingValueB07Box, spacingValueB08Box, spacingValueB09Box,
             spacingValueB10Box, spacingValueC01Box, spacingValueC02Box, spacingValueC03Box, spacingValueC04Box,
             spacingValueC05Box, spacingValueC06Box, spacingValueC07Box, spacingValueC08Box, spacingValueC09Box,
-            spacingValueC10Box, axg, azo, ayu, aya, bbz, bbf, bal, beo, awx, azg, aym, axs, bbr, bax, bad, beg;
+            spacingValueC10Box, tubeProfile01Box, tubeProfile02Box, tubeProfile03Box, tubeProfile04Box,
+            tubeProfile05Box, tubeProfile06Box, tubeProfile07Box, tubeProfile08Box, tubeMaterial01Box,
+            tubeMaterial02Box, tubeMaterial03Box, tubeMaterial04Box, tubeMaterial05Box, tubeMaterial06Box,
+            tubeMaterial07Box, tubeMaterial08Box;
         private TextBox xu, yq, yp, yo, yn, ym, yl, yk, yj, yi, yh, yg, yf, ye, yd, yc, yb, ya, xz, xy, xx, abc, abb, aba, aaz,
             aay, bex, aax, aaw, aav, aau, aat, aas, aar, aaq, aap, aao, bew, aan, aam, aal, aak, aah, aag, aaf, aae, aad, aac,
             aab, aaa, zz, zy, zx, zw, zv, zu, zt, zs, zr, zq, zp, zo, zn, zk, bev, zj, zi, zh, zg, zf, ze, zd, zc, zb, za, yz,
@@ -113,7 +116,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             ame, amd, amc, amb, ama, alz, aly, alx, alw, alv, alu, bfq, alt, als, alr, alq, alp, alo, aln, alm, all, alk, alj,
             ali, api, aph, apg, apf, ape, apd, apc, apb, apa, aoz, aoy, aox, aow, aov, aou, aot, aos, aor, aoq, aop, aoo, aon,
             aom, aol, aok, aoj, aoi, aoh, aog, aof, aoe, aod, aoc, aob, aoa, anz, any, anx, anw, anv, anu, ant;
-        private CheckBox ckCustomFile, oriGridOption, primaryOptionCheck, secondaryOptionCheck, spacingCheckA01,
+        private CheckBox ckCustomFile, showTempPointsCheck, primaryOptionCheck, secondaryOptionCheck, spacingCheckA01,
             spacingCheckA02, spacingCheckA03, spacingCheckA04, spacingCheckA05, spacingCheckA06, spacingCheckA07,
             spacingCheckA08, spacingCheckA09, spacingCheckA10, spacingCheckB01, spacingCheckB02, spacingCheckB03,
             spacingCheckB04, spacingCheckB05, spacingCheckB06, spacingCheckB07, spacingCheckB08, spacingCheckB09,
@@ -206,8 +209,11 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             rebarCatalog17, rebarCatalog18, rebarCatalog19, rebarCatalog20, rebarCatalog21, rebarCatalog22, rebarCatalog23,
             rebarCatalog24, rebarCatalog25, rebarCatalog26, rebarCatalog27, rebarCatalog28, rebarCatalog29, rebarCatalog30,
             rebarCatalog31;
-        private ProfileCatalog axe, azm, ays, axy, bbx, bbd, baj, bem;
-        private MaterialCatalog aws, azf, ayl, axr, bbq, baw, bac, bef;
+        private ProfileCatalog tubeProfile01Catalog, tubeProfile02Catalog, tubeProfile03Catalog, tubeProfile04Catalog,
+            tubeProfile05Catalog, tubeProfile06Catalog, tubeProfile07Catalog, tubeProfile08Catalog;
+        private MaterialCatalog tubeMaterial01Catalog, tubeMaterial02Catalog, tubeMaterial03Catalog,
+            tubeMaterial04Catalog, tubeMaterial05Catalog, tubeMaterial06Catalog, tubeMaterial07Catalog,
+            tubeMaterial08Catalog;
 
         // the regular blocks are laid out by the loops in Form.Layout.cs
         private void InitializeComponent()
@@ -324,16 +330,16 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             this.spacingCheckC05 = spacingCheck[24]; this.spacingCheckC06 = spacingCheck[25];
             this.spacingCheckC07 = spacingCheck[26]; this.spacingCheckC08 = spacingCheck[27];
             this.spacingCheckC09 = spacingCheck[28]; this.spacingCheckC10 = spacingCheck[29];
-            this.axg = tubeProfile[0]; this.azo = tubeProfile[1]; this.ayu = tubeProfile[2]; this.aya = tubeProfile[3];
-            this.bbz = tubeProfile[4]; this.bbf = tubeProfile[5]; this.bal = tubeProfile[6]; this.beo = tubeProfile[7];
-            this.awx = tubeMaterial[0]; this.azg = tubeMaterial[1]; this.aym = tubeMaterial[2]; this.axs = tubeMaterial[3];
-            this.bbr = tubeMaterial[4]; this.bax = tubeMaterial[5]; this.bad = tubeMaterial[6]; this.beg = tubeMaterial[7];
-            this.axe = profileCatalog[0]; this.azm = profileCatalog[1]; this.ays = profileCatalog[2];
-            this.axy = profileCatalog[3]; this.bbx = profileCatalog[4]; this.bbd = profileCatalog[5];
-            this.baj = profileCatalog[6]; this.bem = profileCatalog[7]; this.aws = materialCatalog[0];
-            this.azf = materialCatalog[1]; this.ayl = materialCatalog[2]; this.axr = materialCatalog[3];
-            this.bbq = materialCatalog[4]; this.baw = materialCatalog[5]; this.bac = materialCatalog[6];
-            this.bef = materialCatalog[7];
+            this.tubeProfile01Box = tubeProfile[0]; this.tubeProfile02Box = tubeProfile[1]; this.tubeProfile03Box = tubeProfile[2]; this.tubeProfile04Box = tubeProfile[3];
+            this.tubeProfile05Box = tubeProfile[4]; this.tubeProfile06Box = tubeProfile[5]; this.tubeProfile07Box = tubeProfile[6]; this.tubeProfile08Box = tubeProfile[7];
+            this.tubeMaterial01Box = tubeMaterial[0]; this.tubeMaterial02Box = tubeMaterial[1]; this.tubeMaterial03Box = tubeMaterial[2]; this.tubeMaterial04Box = tubeMaterial[3];
+            this.tubeMaterial05Box = tubeMaterial[4]; this.tubeMaterial06Box = tubeMaterial[5]; this.tubeMaterial07Box = tubeMaterial[6]; this.tubeMaterial08Box = tubeMaterial[7];
+            this.tubeProfile01Catalog = profileCatalog[0]; this.tubeProfile02Catalog = profileCatalog[1]; this.tubeProfile03Catalog = profileCatalog[2];
+            this.tubeProfile04Catalog = profileCatalog[3]; this.tubeProfile05Catalog = profileCatalog[4]; this.tubeProfile06Catalog = profileCatalog[5];
+            this.tubeProfile07Catalog = profileCatalog[6]; this.tubeProfile08Catalog = profileCatalog[7]; this.tubeMaterial01Catalog = materialCatalog[0];
+            this.tubeMaterial02Catalog = materialCatalog[1]; this.tubeMaterial03Catalog = materialCatalog[2]; this.tubeMaterial04Catalog = materialCatalog[3];
+            this.tubeMaterial05Catalog = materialCatalog[4]; this.tubeMaterial06Catalog = materialCatalog[5]; this.tubeMaterial07Catalog = materialCatalog[6];
+            this.tubeMaterial08Catalog = materialCatalog[7];
             this.matrixRow01Box = packed[0]; this.matrixRow02Box = packed[1]; this.matrixRow03Box = packed[2]; this.matrixRow04Box = packed[3];
             this.matrixRow05Box = packed[4]; this.matrixRow06Box = packed[5]; this.matrixRow07Box = packed[6]; this.matrixRow08Box = packed[7];
             this.matrixRow09Box = packed[8]; this.matrixRow10Box = packed[9]; this.matrixRow11Box = packed[10]; this.matrixRow12Box = packed[11];
@@ -675,8 +681,8 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             this.browseButton.Click += new EventHandler(this.OnBrowseFileClicked);
             this.sectionImageSelector.ImageListComboBoxSelectedIndexChanged += new EventHandler(this.UpdateLayoutOptions);
             this.sectionImageSelector.ImageListComboBoxSelectedIndexChanged += new EventHandler(this.UpdateInputState);
-            this.bmp.SelectedIndexChanged += new EventHandler(this.UpdateLayoutOptions);
-            this.bmp.SelectedIndexChanged += new EventHandler(this.UpdateInputState);
+            this.strandsEqualCombo.SelectedIndexChanged += new EventHandler(this.UpdateLayoutOptions);
+            this.strandsEqualCombo.SelectedIndexChanged += new EventHandler(this.UpdateInputState);
             this.createLinesCombo.SelectedIndexChanged += new EventHandler(this.OnCreateLinesChanged);
             this.strandsDefCombo.SelectedIndexChanged += new EventHandler(this.OnStrandsDefChanged);
             this.applyOnCombo.SelectedIndexChanged += new EventHandler(this.OnApplyOnChanged);

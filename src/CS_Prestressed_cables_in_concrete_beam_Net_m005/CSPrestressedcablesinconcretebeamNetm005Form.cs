@@ -144,9 +144,9 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                 tbCustomFile.Enabled = false;
                 ckCustomFile.Enabled = false;
 
-                cableName.Enabled = true;
+                gridSpacingXBox.Enabled = true;
                 gridSpacingXLabel.Enabled = true;
-                cableStrand.Enabled = true;
+                gridSpacingYBox.Enabled = true;
                 gridSpacingYLabel.Enabled = true;
                 if (cbLayoutMode.SelectedIndex == 0)
                 {
@@ -182,9 +182,9 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             {
                 tbCustomFile.Enabled = true;
                 ckCustomFile.Enabled = true;
-                cableName.Enabled = false;
+                gridSpacingXBox.Enabled = false;
                 gridSpacingXLabel.Enabled = false;
-                cableStrand.Enabled = false;
+                gridSpacingYBox.Enabled = false;
                 gridSpacingYLabel.Enabled = false;
                 lbl3P.Visible = false;
                 lblLeft.Text = "";
@@ -654,12 +654,12 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             if (createLinesCombo.SelectedIndex != 0)
             {
                 showTempPointsCombo.Enabled = true;
-                oriGridOption.Enabled = true;
+                showTempPointsCheck.Enabled = true;
             }
             else
             {
                 showTempPointsCombo.Enabled = false;
-                oriGridOption.Enabled = false;
+                showTempPointsCheck.Enabled = false;
             }
             SetAttributeValue(createLinesCombo, createLinesCombo.SelectedIndex);
         }
