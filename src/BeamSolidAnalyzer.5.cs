@@ -201,36 +201,33 @@ internal partial class BeamSolidAnalyzer
     /// <summary>
     /// Draw the edges of the polygon, closing it back to the first point
     /// </summary>
-    /// <param name="p1"></param>
-    public void DrawPolygonEdges(Polygon p1)
+    /// <param name="polygon"></param>
+    public void DrawPolygonEdges(Polygon polygon)
     {
-        if (p1 == null)
+        if (polygon == null)
         {
             return;
         }
 
-        int count = p1.Points.Count;
+        int count = polygon.Points.Count;
         if (count >= 2)
         {
-            Point pre = p1.Points[0] as Point;
+            Point pre = polygon.Points[0] as Point;
             Point post = null;
-            for (var r = 1; r < p1.Points.Count; r++)
+            for (var r = 1; r < polygon.Points.Count; r++)
             {
                 if (pre != (Point)null)
                 {
-                    Point pre1 = pre;
-                    post = p1.Points[r] as Point;
-                    LineSegment lsg1 = new LineSegment(pre1, post);
-                    DrawLine(lsg1);
+                    post = polygon.Points[r] as Point;
+                    DrawLine(new LineSegment(pre, post));
                     pre = post;
                 }
             } // for r
 
             {
-                Point pre1 = post;
-                post = p1.Points[0] as Point;
-                LineSegment lsg1 = new LineSegment(pre1, post);
-                DrawLine(lsg1);
+                Point last = post;
+                post = polygon.Points[0] as Point;
+                DrawLine(new LineSegment(last, post));
             }
         }
         return;
@@ -390,7 +387,7 @@ internal partial class BeamSolidAnalyzer
             for (int row = 0; row < gridSpacingsY.Count; row++)
             {
                 fAccLocY = fAccLocY + gridSpacingsY[row];
-                Point p1 = new Point(origin.X, fAccLocY, origin.Z);
+                Point polygon = new Point(origin.X, fAccLocY, origin.Z);
                 Point p2 = null;
                 if (row < rowLengths.Count)
                     p2 = new Point(origin.X, fAccLocY, origin.Z + rowLengths[row]);
@@ -401,15 +398,15 @@ internal partial class BeamSolidAnalyzer
                 {
                     if (row == 0)
                     {
-                        p1.Z -= 200;
+                        polygon.Z -= 200;
                         p2.Z += 200;
                     }
-                    segm = new LineSegment(p1, p2);
+                    segm = new LineSegment(polygon, p2);
                     DrawLine(segm);
                 }
                 else if (structuresData.createLinesOnStrandlocations == 2)
                 {
-                    segm = new LineSegment(p1, p2);
+                    segm = new LineSegment(polygon, p2);
                     if (Compare.GE(segm.Point1.Y, minPoint.Y) &&
                         Compare.LE(segm.Point1.Y, maxPoint.Y))
                     {
@@ -435,7 +432,7 @@ internal partial class BeamSolidAnalyzer
             for (int row = 0; row < gridSpacingsY.Count; row++)
             {
                 fAccLocY = fAccLocY + gridSpacingsY[row];
-                Point p1 = new Point(origin.X, fAccLocY, origin.Z);
+                Point polygon = new Point(origin.X, fAccLocY, origin.Z);
                 Point p2 = null;
                 if (row < rowLengths.Count)
                     p2 = new Point(origin.X, fAccLocY, origin.Z - rowLengths[row]);
@@ -446,15 +443,15 @@ internal partial class BeamSolidAnalyzer
                 {
                     if (row == 0)
                     {
-                        p1.Z += 200;
+                        polygon.Z += 200;
                         p2.Z -= 200;
                     }
-                    segm = new LineSegment(p1, p2);
+                    segm = new LineSegment(polygon, p2);
                     DrawLine(segm);
                 }
                 else if (structuresData.createLinesOnStrandlocations == 2)
                 {
-                    segm = new LineSegment(p1, p2);
+                    segm = new LineSegment(polygon, p2);
                     if (Compare.GE(segm.Point1.Y, minPoint.Y) &&
                         Compare.LE(segm.Point1.Y, maxPoint.Y))
                     {
@@ -482,7 +479,7 @@ internal partial class BeamSolidAnalyzer
     /// <returns></returns>
     private bool IsStrandInsideBorder(LineSegment strand, double minimalBorderDistance)
     {
-        bool bOnLine = true;
+        bool farFromEdges = true;
         LineSegment lineSegment = new LineSegment(new Point(strand.Point1), new Point(strand.Point2));
 
         Polygon poly = boundaryPolygon;
@@ -509,28 +506,27 @@ internal partial class BeamSolidAnalyzer
             {
                 if (pre != (Point)null)
                 {
-                    Point pre1 = pre;
                     post = poly.Points[r] as Point;
-                    referenceLine = new LineSegment(pre1, post);
+                    referenceLine = new LineSegment(pre, post);
                     if (Compare.LT(DistanceToEdgeInYZ(referenceLine, lineSegment.Point1), threshold))
                     {
-                        bOnLine = false;
+                        farFromEdges = false;
                     }
                     pre = post;
                 }
             }
             {
-                Point pre1 = post;
+                Point last = post;
                 post = poly.Points[0] as Point;
-                referenceLine = new LineSegment(pre1, post);
+                referenceLine = new LineSegment(last, post);
                 if (Compare.LT(DistanceToEdgeInYZ(referenceLine, lineSegment.Point1), threshold))
                 {
-                    bOnLine = false;
+                    farFromEdges = false;
                 }
             }
         }
 
-        return bOnLine;
+        return farFromEdges;
     }
 
     /// <summary>
@@ -545,9 +541,7 @@ internal partial class BeamSolidAnalyzer
         Point C = new Point(0, a.Point2.Y, a.Point2.Z);
         Point A = new Point(0, c.Y, c.Z);
         LineSegment line = new LineSegment(B, C);
-        double distanceFEM = Distance.PointToLineSegment(A, line);
-
-        return distanceFEM;
+        return Distance.PointToLineSegment(A, line);
     }
 
     /// <summary>
@@ -704,14 +698,14 @@ internal partial class BeamSolidAnalyzer
     /// Check if the point is inside the polygon in the YZ plane
     /// Optionally a point on an edge counts as inside
     /// </summary>
-    /// <param name="p1"></param>
+    /// <param name="polygon"></param>
     /// <param name="p"></param>
     /// <param name="includeEdges"></param>
     /// <returns></returns>
-    public bool IsPointInPolygon(Polygon p1, Point p, bool includeEdges)
+    public bool IsPointInPolygon(Polygon polygon, Point p, bool includeEdges)
     {
         bool bLocationPointOnOrInside = false;
-        if (p1 == null)
+        if (polygon == null)
         {
             return bLocationPointOnOrInside;
         }
@@ -721,7 +715,7 @@ internal partial class BeamSolidAnalyzer
             return bLocationPointOnOrInside;
         }
 
-        if (p1.Points.Count < 3)
+        if (polygon.Points.Count < 3)
         {
             return bLocationPointOnOrInside;
         }
@@ -732,10 +726,10 @@ internal partial class BeamSolidAnalyzer
         Point myP;
         myP = new Point(0, p.Y, p.Z);
 
-        for (int r = 0; r < p1.Points.Count; r++)
+        for (int r = 0; r < polygon.Points.Count; r++)
         {
-            Point my1 = new Point(p1.Points[r] as Point);
-            polyYZ.Points.Add(new Point(0, my1.Y, my1.Z));
+            Point vertex = new Point(polygon.Points[r] as Point);
+            polyYZ.Points.Add(new Point(0, vertex.Y, vertex.Z));
         }
         for (int r = 0; r < polyYZ.Points.Count; r++)
         {
@@ -761,10 +755,10 @@ internal partial class BeamSolidAnalyzer
         // a point on an edge counts as inside
         if (includeEdges == true && bLocationPointOnOrInside == false)
         {
-            for (int findsegmentr = 0; findsegmentr < polyYZ.Points.Count; findsegmentr++)
+            for (int i = 0; i < polyYZ.Points.Count; i++)
             {
-                LineSegment segm1 = new LineSegment(polyYZ.Points[findsegmentr] as Point,
-                    polyYZ.Points[((findsegmentr + 1) % polyYZ.Points.Count)] as Point);
+                LineSegment segm1 = new LineSegment(polyYZ.Points[i] as Point,
+                    polyYZ.Points[((i + 1) % polyYZ.Points.Count)] as Point);
                 if (IsPointOnSegment(segm1, myP))
                 {
                     return true;

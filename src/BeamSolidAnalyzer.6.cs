@@ -417,13 +417,13 @@ internal partial class BeamSolidAnalyzer
     /// <returns>Centre of the strands (Z, Y).</returns>
     private Point ApplyUdaAndComputeCenter()
     {
-        Point resAdd = new Point();
+        Point center = new Point();
         if (strandData != null && strandData.Count > 0)
         {
             double coordXSum = 0, coordYSum = 0, pullSum = 0;
             int undefined = cs_net_lib.Constants.DEF;
-            int cont;
-            double temp;
+            int intValue;
+            double doubleValue;
 
             strandData.Sort(CompareStrandsByPosition);
             AssignStrandNumbers();
@@ -452,23 +452,23 @@ internal partial class BeamSolidAnalyzer
                             strand.rebar.SetUserProperty(structuresData.strandConfNum, structuresData.valueUDA);
                             break;
                         case 1:
-                            if (true == int.TryParse(structuresData.valueUDA, out cont))
+                            if (true == int.TryParse(structuresData.valueUDA, out intValue))
                             {
-                                string tempInt = cont.ToString();
-                                if (tempInt.Contains("."))
-                                    tempInt = tempInt.Substring(0, tempInt.IndexOf('.'));
-                                else if (tempInt.Contains(","))
-                                    tempInt = tempInt.Substring(0, tempInt.IndexOf(','));
-                                strand.rebar.SetUserProperty(structuresData.strandConfNum, tempInt);
+                                string intText = intValue.ToString();
+                                if (intText.Contains("."))
+                                    intText = intText.Substring(0, intText.IndexOf('.'));
+                                else if (intText.Contains(","))
+                                    intText = intText.Substring(0, intText.IndexOf(','));
+                                strand.rebar.SetUserProperty(structuresData.strandConfNum, intText);
                             }
                             break;
                         case 2:
-                            if (true == double.TryParse(structuresData.valueUDA, out temp))
-                                strand.rebar.SetUserProperty(structuresData.strandConfNum, temp);
+                            if (true == double.TryParse(structuresData.valueUDA, out doubleValue))
+                                strand.rebar.SetUserProperty(structuresData.strandConfNum, doubleValue);
                             break;
                         case 3:
-                            if (true == int.TryParse(structuresData.valueUDA, out cont))
-                                strand.rebar.SetUserProperty(structuresData.strandConfNum, cont);
+                            if (true == int.TryParse(structuresData.valueUDA, out intValue))
+                                strand.rebar.SetUserProperty(structuresData.strandConfNum, intValue);
                             break;
                         default:
                             break;
@@ -485,20 +485,20 @@ internal partial class BeamSolidAnalyzer
                             if (tableOfDouble.ContainsKey(structuresData.strandNum) || tableOfInt.ContainsKey(structuresData.strandNum))
                                 strand.rebar.SetUserProperty(structuresData.strandNum, cs_net_lib.Constants.DEF);
 
-                            string temp1 = strand.strandNumber.ToString();
-                            if (temp1.Contains("."))
-                                temp1 = temp1.Substring(0, temp1.IndexOf('.'));
-                            else if (temp1.Contains(","))
-                                temp1 = temp1.Substring(0, temp1.IndexOf(','));
+                            string numberText = strand.strandNumber.ToString();
+                            if (numberText.Contains("."))
+                                numberText = numberText.Substring(0, numberText.IndexOf('.'));
+                            else if (numberText.Contains(","))
+                                numberText = numberText.Substring(0, numberText.IndexOf(','));
 
-                            strand.rebar.SetUserProperty(structuresData.strandNum, temp1);
+                            strand.rebar.SetUserProperty(structuresData.strandNum, numberText);
                             break;
                         case 1:
                             strand.rebar.SetUserProperty(structuresData.strandNum, strand.strandNumber);
                             break;
                         case 2:
-                            temp = strand.strandNumber;
-                            strand.rebar.SetUserProperty(structuresData.strandNum, temp);
+                            doubleValue = strand.strandNumber;
+                            strand.rebar.SetUserProperty(structuresData.strandNum, doubleValue);
                             break;
                         case 3:
                             strand.rebar.SetUserProperty(structuresData.strandNum, strand.strandNumber);
@@ -576,22 +576,22 @@ internal partial class BeamSolidAnalyzer
             //end of mass center calculate
             if (pullSum != 0)
             {
-                resAdd.Z = coordXSum / pullSum;
-                resAdd.Y = coordYSum / pullSum;
+                center.Z = coordXSum / pullSum;
+                center.Y = coordYSum / pullSum;
             }
-            resAdd.X = 0;
+            center.X = 0;
             //total force scaled by the Newton factor
             TotalForce = pullSum / constants.multipleNewton;
 
             //uda MassCenterX
             if (structuresData.centerX != string.Empty)
             {
-                beam.SetUserProperty(structuresData.centerX, resAdd.Z);
+                beam.SetUserProperty(structuresData.centerX, center.Z);
             }
             //uda MassCenterY
             if (structuresData.centerY != string.Empty)
             {
-                beam.SetUserProperty(structuresData.centerY, resAdd.Y);
+                beam.SetUserProperty(structuresData.centerY, center.Y);
             }
 
             //uda Forces
@@ -600,7 +600,7 @@ internal partial class BeamSolidAnalyzer
                 beam.SetUserProperty(structuresData.totalForcesValue, TotalForce);
             }
         }//end of "if (strandData != null && strandData.Count > 0)"
-        return resAdd;
+        return center;
     }//end of "Point ApplyUdaAndComputeCenter()"
 
     /// <summary>
@@ -707,7 +707,7 @@ internal partial class BeamSolidAnalyzer
     /// <summary>
     /// Parses from string to double List.
     /// </summary>
-    /// <param name="array">
+    /// <param name="spacingText">
     ///     Values: string which will parsed in double.
     ///     Range:  No limitation.
     ///     Step:   Not applicable.
@@ -720,16 +720,16 @@ internal partial class BeamSolidAnalyzer
     /// <returns>
     ///     Values: List with Double values.
     /// </returns>
-    private List<double> ParseSpacingList(ref string array, Boolean all)
+    private List<double> ParseSpacingList(ref string spacingText, Boolean all)
     {
         List<double> InList = new List<double>();
         List<double> outList = new List<double>();
 
         //input data
-        if (array != "")
+        if (spacingText != "")
         {
             //parsing from string to double
-            cs_net_lib.Input.ParseFloatList(array, ref InList);
+            cs_net_lib.Input.ParseFloatList(spacingText, ref InList);
             InList.Sort();
 
             //process data in InList
@@ -745,20 +745,20 @@ internal partial class BeamSolidAnalyzer
                     outList.Add(delta);
                 }//end of "for (int i = 1; i < InList.Count; i++)"
             }
-        }//end of "if (array != "")"
+        }//end of "if (spacingText != "")"
 
         //using all uda's
         if (all && outList.Count > 0)
         {
-            array = outList[0].ToString();
+            spacingText = outList[0].ToString();
             for (int i = 1; i < outList.Count; i++)
             {
-                array += " " + outList[i].ToString();
+                spacingText += " " + outList[i].ToString();
             }
-            array = array.Replace(',', '.');
+            spacingText = spacingText.Replace(',', '.');
         }//end of "if (all)"
         return outList;
-    }//end of "List<double> ParseSpacingList(ref string array, Boolean all)"
+    }//end of "List<double> ParseSpacingList(ref string spacingText, Boolean all)"
     #region -- for simple geometry / method on C# 3.0 / But can be compiled on CLR 2.0 / .../
     /// <summary>
     /// Calculates max value in each row list of double.
@@ -892,15 +892,15 @@ internal partial class BeamSolidAnalyzer
 
         Intersect.PlaneSolidIntersect intersector = new Intersect.PlaneSolidIntersect(model);
 
-        List<Point> Borders = GetUniqueVertices(Ref);
-        if (Borders.Count > 20)
-            Borders = FilterPointsByXGap(Borders);
+        List<Point> vertices = GetUniqueVertices(Ref);
+        if (vertices.Count > 20)
+            vertices = FilterPointsByXGap(vertices);
 
-        for (int number = 0; number < Borders.Count; number++)
+        for (int number = 0; number < vertices.Count; number++)
         {
-            if (!coordsByX.Contains(Borders[number].X))
+            if (!coordsByX.Contains(vertices[number].X))
             {
-                Point1 = Borders[number];
+                Point1 = vertices[number];
                 Point2.X = Point1.X;
                 Point3.X = Point1.X;
                 res = intersector.PlaneIntersectPolygonsWithHoles(Ref, Point1, Point2, Point3, Solid.SolidCreationTypeEnum.NORMAL);
