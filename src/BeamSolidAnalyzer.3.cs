@@ -599,107 +599,107 @@ internal partial class BeamSolidAnalyzer
             {
                 if (matrixRowNumbers[i] != 0)
                 {
-                    string sgp = "";
-                    string sgh = "";
+                    string spacingText = "";
+                    string heightText = "";
                     sp = new List<double>();
                     switch (i)
                     {
                         case 19:
-                            sgp = structuresData.gridSpacingXPras01;
-                            sgh = structuresData.coordYPras01;
+                            spacingText = structuresData.gridSpacingXPras01;
+                            heightText = structuresData.coordYPras01;
                             break;
                         case 18:
-                            sgp = structuresData.gridSpacingXPras02;
-                            sgh = structuresData.coordYPras02;
+                            spacingText = structuresData.gridSpacingXPras02;
+                            heightText = structuresData.coordYPras02;
                             break;
                         case 17:
-                            sgp = structuresData.gridSpacingXPras03;
-                            sgh = structuresData.coordYPras03;
+                            spacingText = structuresData.gridSpacingXPras03;
+                            heightText = structuresData.coordYPras03;
                             break;
                         case 16:
-                            sgp = structuresData.gridSpacingXPras04;
-                            sgh = structuresData.coordYPras04;
+                            spacingText = structuresData.gridSpacingXPras04;
+                            heightText = structuresData.coordYPras04;
                             break;
                         case 15:
-                            sgp = structuresData.gridSpacingXPras05;
-                            sgh = structuresData.coordYPras05;
+                            spacingText = structuresData.gridSpacingXPras05;
+                            heightText = structuresData.coordYPras05;
                             break;
                         case 14:
-                            sgp = structuresData.gridSpacingXPras06;
-                            sgh = structuresData.coordYPras06;
+                            spacingText = structuresData.gridSpacingXPras06;
+                            heightText = structuresData.coordYPras06;
                             break;
                         case 13:
-                            sgp = structuresData.gridSpacingXPras07;
-                            sgh = structuresData.coordYPras07;
+                            spacingText = structuresData.gridSpacingXPras07;
+                            heightText = structuresData.coordYPras07;
                             break;
                         case 12:
-                            sgp = structuresData.gridSpacingXPras08;
-                            sgh = structuresData.coordYPras08;
+                            spacingText = structuresData.gridSpacingXPras08;
+                            heightText = structuresData.coordYPras08;
                             break;
                         case 11:
-                            sgp = structuresData.gridSpacingXPras09;
-                            sgh = structuresData.coordYPras09;
+                            spacingText = structuresData.gridSpacingXPras09;
+                            heightText = structuresData.coordYPras09;
                             break;
                         case 10:
-                            sgp = structuresData.gridSpacingXPras10;
-                            sgh = structuresData.coordYPras10;
+                            spacingText = structuresData.gridSpacingXPras10;
+                            heightText = structuresData.coordYPras10;
                             break;
                         case 9:
-                            sgp = structuresData.gridSpacingXPras11;
-                            sgh = structuresData.coordYPras11;
+                            spacingText = structuresData.gridSpacingXPras11;
+                            heightText = structuresData.coordYPras11;
                             break;
                         case 8:
-                            sgp = structuresData.gridSpacingXPras12;
-                            sgh = structuresData.coordYPras12;
+                            spacingText = structuresData.gridSpacingXPras12;
+                            heightText = structuresData.coordYPras12;
                             break;
                         case 7:
-                            sgp = structuresData.gridSpacingXPras13;
-                            sgh = structuresData.coordYPras13;
+                            spacingText = structuresData.gridSpacingXPras13;
+                            heightText = structuresData.coordYPras13;
                             break;
                         case 6:
-                            sgp = structuresData.gridSpacingXPras14;
-                            sgh = structuresData.coordYPras14;
+                            spacingText = structuresData.gridSpacingXPras14;
+                            heightText = structuresData.coordYPras14;
                             break;
                         case 5:
-                            sgp = structuresData.gridSpacingXPras15;
-                            sgh = structuresData.coordYPras15;
+                            spacingText = structuresData.gridSpacingXPras15;
+                            heightText = structuresData.coordYPras15;
                             break;
                         case 4:
-                            sgp = structuresData.gridSpacingXPras16;
-                            sgh = structuresData.coordYPras16;
+                            spacingText = structuresData.gridSpacingXPras16;
+                            heightText = structuresData.coordYPras16;
                             break;
                         case 3:
-                            sgp = structuresData.gridSpacingXPras17;
-                            sgh = structuresData.coordYPras17;
+                            spacingText = structuresData.gridSpacingXPras17;
+                            heightText = structuresData.coordYPras17;
                             break;
                         case 2:
-                            sgp = structuresData.gridSpacingXPras18;
-                            sgh = structuresData.coordYPras18;
+                            spacingText = structuresData.gridSpacingXPras18;
+                            heightText = structuresData.coordYPras18;
                             break;
                         case 1:
-                            sgp = structuresData.gridSpacingXPras19;
-                            sgh = structuresData.coordYPras19;
+                            spacingText = structuresData.gridSpacingXPras19;
+                            heightText = structuresData.coordYPras19;
                             break;
                         case 0:
-                            sgp = structuresData.gridSpacingXPras20;
-                            sgh = structuresData.coordYPras20;
+                            spacingText = structuresData.gridSpacingXPras20;
+                            heightText = structuresData.coordYPras20;
                             break;
                     }
-                    if (sgp != "")
+                    if (spacingText != "")
                     {
                         if (structuresData.spacingX == 0) // 0 - spacingX list data
-                            cs_net_lib.Input.ParseFloatList(sgp, ref sp);
+                            cs_net_lib.Input.ParseFloatList(spacingText, ref sp);
                         else
-                            sp = ParseSpacingList(ref sgp, false);
+                            sp = ParseSpacingList(ref spacingText, false);
                         sp.Insert(0, 0);
                         rowData.Add(new List<double>(sp));
                     }
                     else
                         rowData.Add(spacingsX);
-                    if (sgh != "")
+                    if (heightText != "")
                     {
                         sp.Clear();
-                        cs_net_lib.Input.ParseFloatList(sgh, ref sp);
+                        cs_net_lib.Input.ParseFloatList(heightText, ref sp);
                         DeduplicateAndSort(ref sp);
                         offsetLists.Add(new List<double>(sp));
                     }
@@ -826,18 +826,18 @@ internal partial class BeamSolidAnalyzer
     private Polygon BuildProbePolygon(double coordZ, double coordY)
     {
         Polygon pl = new Polygon();
-        LineSegment ct = FindStrandSegment(coordZ + 0.26, coordY, false);
+        LineSegment segment = FindStrandSegment(coordZ + 0.26, coordY, false);
         int probeSide = 0;
-        if (ct == null)
+        if (segment == null)
         {
-            ct = FindStrandSegment(coordZ - 0.26, coordY, false);
-            if (ct == null)
+            segment = FindStrandSegment(coordZ - 0.26, coordY, false);
+            if (segment == null)
             {
-                ct = FindStrandSegment(coordZ, coordY + 0.26, false);
-                if (ct == null)
+                segment = FindStrandSegment(coordZ, coordY + 0.26, false);
+                if (segment == null)
                 {
-                    ct = FindStrandSegment(coordZ, coordY - 0.26, false);
-                    if (ct != null)
+                    segment = FindStrandSegment(coordZ, coordY - 0.26, false);
+                    if (segment != null)
                         probeSide = 2;
                 }
                 else
@@ -848,10 +848,10 @@ internal partial class BeamSolidAnalyzer
         }
         else
             probeSide = 3;
-        if (ct != null && probeSide != 0)
+        if (segment != null && probeSide != 0)
         {
-            Point p1 = ct.Point1;
-            Point p2 = ct.Point2;
+            Point p1 = segment.Point1;
+            Point p2 = segment.Point2;
             if (probeSide == 1)
             {
                 p1.Y = p1.Y - 0.26;

@@ -23,7 +23,7 @@ internal partial class BeamSolidAnalyzer
         double yPositionCounter = origin.Y;
         double debondBottomPosition = 0.0;
 
-        LineSegment test;
+        LineSegment strandLine;
 
         double debondTopPosition = 0.0;
         string strandGrade = string.Empty;
@@ -108,14 +108,14 @@ internal partial class BeamSolidAnalyzer
                         {
                             yPositionCounter = origin.Y + tempWidthLocList[ii];
                             //Calculate position of strand.
-                            test = null;
-                            test = FindStrandSegmentAt(xPositionCounter, yPositionCounter, false);
+                            strandLine = null;
+                            strandLine = FindStrandSegmentAt(xPositionCounter, yPositionCounter, false);
 
-                            if (HasLength(test))
+                            if (HasLength(strandLine))
                             {
                                 if (structuresData.whichStrandsCreate == 0) //middle only
                                 {
-                                    createStrandAsIndicated = IsStrandInsideBorder(test, structuresData.minimalBorderDistance);
+                                    createStrandAsIndicated = IsStrandInsideBorder(strandLine, structuresData.minimalBorderDistance);
                                 }
                                 else if (structuresData.whichStrandsCreate == 1) //middle and outer
                                 {
@@ -124,7 +124,7 @@ internal partial class BeamSolidAnalyzer
 
                                 if (createStrandAsIndicated == true)
                                 {
-                                    InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
+                                    InsertStrand(strandLine, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
                                         debondBottomPosition, row, topAndBottomColumnId, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
@@ -168,14 +168,14 @@ internal partial class BeamSolidAnalyzer
                         {
                             yPositionCounter = origin.Y + tempWidthLocList[ii];
                             //Calculate position of strand.
-                            test = null;
-                            test = FindStrandSegmentAt(leftZ, yPositionCounter, false);
+                            strandLine = null;
+                            strandLine = FindStrandSegmentAt(leftZ, yPositionCounter, false);
 
-                            if (HasLength(test))
+                            if (HasLength(strandLine))
                             {
                                 if (structuresData.whichStrandsCreate == 0) //middle only
                                 {
-                                    createStrandAsIndicated = IsStrandInsideBorder(test, structuresData.minimalBorderDistance);
+                                    createStrandAsIndicated = IsStrandInsideBorder(strandLine, structuresData.minimalBorderDistance);
                                 }
                                 else if (structuresData.whichStrandsCreate == 1) //middle and outer
                                 {
@@ -184,7 +184,7 @@ internal partial class BeamSolidAnalyzer
 
                                 if (createStrandAsIndicated == true)
                                 {
-                                    InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
+                                    InsertStrand(strandLine, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
                                         debondBottomPosition, row, 0, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
@@ -247,16 +247,16 @@ internal partial class BeamSolidAnalyzer
                         if (LeftColumns == true)
                         {
                             //Calculate position of strand.
-                            test = null;
-                            test = FindStrandSegmentAt(leftZ, yPositionCounter, false);
+                            strandLine = null;
+                            strandLine = FindStrandSegmentAt(leftZ, yPositionCounter, false);
 
-                            if (HasLength(test))
+                            if (HasLength(strandLine))
                             {
                                 topAndBottomColumnStartFrom = topAndBottomColumnId;
 
                                 if (structuresData.whichStrandsCreate == 0) //middle only
                                 {
-                                    createStrandAsIndicated = IsStrandInsideBorder(test, structuresData.minimalBorderDistance);
+                                    createStrandAsIndicated = IsStrandInsideBorder(strandLine, structuresData.minimalBorderDistance);
                                 }
                                 else if (structuresData.whichStrandsCreate == 1) //middle and outer
                                 {
@@ -265,7 +265,7 @@ internal partial class BeamSolidAnalyzer
 
                                 if (createStrandAsIndicated == true)
                                 {
-                                    InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
+                                    InsertStrand(strandLine, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
                                         debondBottomPosition, row, topAndBottomColumnStartFrom, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
@@ -276,10 +276,10 @@ internal partial class BeamSolidAnalyzer
                         if (RightColumns == true)
                         {
                             //Calculate position of strand.
-                            test = null;
-                            test = FindStrandSegmentAt(rightZ, yPositionCounter, false);
+                            strandLine = null;
+                            strandLine = FindStrandSegmentAt(rightZ, yPositionCounter, false);
 
-                            if (HasLength(test))
+                            if (HasLength(strandLine))
                             {
                                 topAndBottomColumnEndAt = topAndBottomColumnId;
                                 if (structuresData.columnLocation == 1 || structuresData.columnLocation == 3)
@@ -292,7 +292,7 @@ internal partial class BeamSolidAnalyzer
 
                                 if (structuresData.whichStrandsCreate == 0) //middle only
                                 {
-                                    createStrandAsIndicated = IsStrandInsideBorder(test, structuresData.minimalBorderDistance);
+                                    createStrandAsIndicated = IsStrandInsideBorder(strandLine, structuresData.minimalBorderDistance);
                                 }
                                 else if (structuresData.whichStrandsCreate == 1) //middle and outer
                                 {
@@ -301,7 +301,7 @@ internal partial class BeamSolidAnalyzer
 
                                 if (createStrandAsIndicated == true)
                                 {
-                                    InsertStrand(test, startNr, rightStrandSize, rightStrandGrade, rightStrandPull, rightDebondTopPosition,
+                                    InsertStrand(strandLine, startNr, rightStrandSize, rightStrandGrade, rightStrandPull, rightDebondTopPosition,
                                         rightDebondBottomPosition, row, topAndBottomColumnEndAt, rightDebondGroupNr, rightDebondGroupEndNr,
                                         rightStrandGroupNr, rightExtension_left, rightExtension_right, rightUserCommentsText);
                                 }
@@ -351,14 +351,14 @@ internal partial class BeamSolidAnalyzer
                         {
                             yPositionCounter = origin.Y + tempWidthLocList[ii];
                             //Calculate position of strand.
-                            test = null;
-                            test = FindStrandSegmentAt(xPositionCounter, yPositionCounter, false);
+                            strandLine = null;
+                            strandLine = FindStrandSegmentAt(xPositionCounter, yPositionCounter, false);
 
-                            if (HasLength(test))
+                            if (HasLength(strandLine))
                             {
                                 if (structuresData.whichStrandsCreate == 0) //middle only
                                 {
-                                    createStrandAsIndicated = IsStrandInsideBorder(test, structuresData.minimalBorderDistance);
+                                    createStrandAsIndicated = IsStrandInsideBorder(strandLine, structuresData.minimalBorderDistance);
                                 }
                                 else if (structuresData.whichStrandsCreate == 1) //middle and outer
                                 {
@@ -367,7 +367,7 @@ internal partial class BeamSolidAnalyzer
 
                                 if (createStrandAsIndicated == true)
                                 {
-                                    InsertStrand(test, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
+                                    InsertStrand(strandLine, startNr, strandSize, strandGrade, strandPull, debondTopPosition,
                                         debondBottomPosition, row, topAndBottomColumnId, debondGroupNr, debondGroupEndNr,
                                         strandGroupNr, extension_left, extension_right, userCommentsText);
                                 }
