@@ -465,7 +465,7 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
             matrixRow20Box.Text = a;
             SetAttributeValue(matrixRow20Box, matrixRow20Box.Text);
         }
-        private void UpdateInputState(object a, System.EventArgs c)
+        private void UpdateInputState(object sender, System.EventArgs e)
         {
             if (strandsEqualCombo.SelectedIndex == 0)
             {
@@ -499,82 +499,82 @@ namespace CS_Prestressed_cables_in_concrete_beam_Net_m005
                 SetThirdGroupEnabled(false);
             }
         }
-        private void OnFirstProfileChanged(object a, System.EventArgs c)
+        private void OnFirstProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile01Box.Text = tubeProfile01Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile01Box, tubeProfile01Box.Text);
         }
-        private void OnFirstMaterialChanged(object a, System.EventArgs c)
+        private void OnFirstMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial01Box.Text = tubeMaterial01Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial01Box, tubeMaterial01Box.Text);
         }
-        private void OnSecondProfileChanged(object a, System.EventArgs c)
+        private void OnSecondProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile02Box.Text = tubeProfile02Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile02Box, tubeProfile02Box.Text);
         }
-        private void OnSecondMaterialChanged(object a, System.EventArgs c)
+        private void OnSecondMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial02Box.Text = tubeMaterial02Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial02Box, tubeMaterial02Box.Text);
         }
-        private void OnThirdProfileChanged(object a, System.EventArgs c)
+        private void OnThirdProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile03Box.Text = tubeProfile03Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile03Box, tubeProfile03Box.Text);
         }
-        private void OnThirdMaterialChanged(object a, System.EventArgs c)
+        private void OnThirdMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial03Box.Text = tubeMaterial03Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial03Box, tubeMaterial03Box.Text);
         }
-        private void OnFourthProfileChanged(object a, System.EventArgs c)
+        private void OnFourthProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile04Box.Text = tubeProfile04Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile04Box, tubeProfile04Box.Text);
         }
-        private void OnFourthMaterialChanged(object a, System.EventArgs c)
+        private void OnFourthMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial04Box.Text = tubeMaterial04Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial04Box, tubeMaterial04Box.Text);
         }
-        private void OnFifthProfileChanged(object a, System.EventArgs c)
+        private void OnFifthProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile05Box.Text = tubeProfile05Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile05Box, tubeProfile05Box.Text);
         }
-        private void OnFifthMaterialChanged(object a, System.EventArgs c)
+        private void OnFifthMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial05Box.Text = tubeMaterial05Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial05Box, tubeMaterial05Box.Text);
         }
-        private void OnSixthProfileChanged(object a, System.EventArgs c)
+        private void OnSixthProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile06Box.Text = tubeProfile06Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile06Box, tubeProfile06Box.Text);
         }
-        private void OnSixthMaterialChanged(object a, System.EventArgs c)
+        private void OnSixthMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial06Box.Text = tubeMaterial06Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial06Box, tubeMaterial06Box.Text);
         }
-        private void OnSeventhProfileChanged(object a, System.EventArgs c)
+        private void OnSeventhProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile07Box.Text = tubeProfile07Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile07Box, tubeProfile07Box.Text);
         }
-        private void OnSeventhMaterialChanged(object a, System.EventArgs c)
+        private void OnSeventhMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial07Box.Text = tubeMaterial07Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial07Box, tubeMaterial07Box.Text);
         }
-        private void OnEighthProfileChanged(object a, System.EventArgs c)
+        private void OnEighthProfileChanged(object sender, System.EventArgs e)
         {
             tubeProfile08Box.Text = tubeProfile08Catalog.SelectedProfile;
             SetAttributeValue(tubeProfile08Box, tubeProfile08Box.Text);
         }
-        private void OnEighthMaterialChanged(object a, System.EventArgs c)
+        private void OnEighthMaterialChanged(object sender, System.EventArgs e)
         {
             tubeMaterial08Box.Text = tubeMaterial08Catalog.SelectedMaterial;
             SetAttributeValue(tubeMaterial08Box, tubeMaterial08Box.Text);
